@@ -6,16 +6,16 @@ using System.Text;
 
 namespace Tool
 {
-    public class ConvertHelper
+    public static class ConvertHelper
     {
         /// <summary>
         /// Builds one new T per row, filling only writable properties whose name matches a column.
         /// Unmatched columns and DBNull cells leave the property at its default. An empty table
         /// yields an empty list.
         /// </summary>
-        public static IList<T> convertToList<T>(DataTable dt) where T : new()
+        public static List<T> convertToList<T>(this DataTable dt) where T : new()
         {
-            IList<T> list = new List<T>();
+            List<T> list = new List<T>();
 
             Type t = typeof(T);
 

@@ -125,6 +125,13 @@ namespace DAL
 					    DELETE FROM Materials WHERE classID = old.ID;
                     END;";
                     break;
+                case TableType.LocalFile:
+                    str = @"CREATE TABLE IF NOT EXISTS 'LocalFile'
+		            (
+		                [ID]			INTEGER			PRIMARY KEY		AUTOINCREMENT, 
+		                [Path]		    VARCHAR(255)	UNIQUE			NOT NULL
+		            );";
+                    break;
             }
 
             return str;

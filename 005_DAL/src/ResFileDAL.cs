@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Linq;
 using Model;
+using EcoEnum = Model.EcoEnum;
 using Tool;
 using System.Data.SQLite;
 using Microsoft.Win32;
@@ -33,11 +34,11 @@ namespace DAL
             // Paths are stored relative to the Models folder under the resource root, so the
             // catalogue stays valid if that root moves. Anything that reads them must resolve them
             // against the same folder.
-            paras.Add(new SQLiteParameter("@path", mf.Path.ConvertToRelativePath(resPath + "\\Models")));
+            paras.Add(new SQLiteParameter("@path", mf.Path.ConvertToRelativePath(System.IO.Path.Combine(resPath, "Models"))));
             if (mf.Thumb == null) sql += "NULL,"; else
             {
                 sql += "@thumb,";
-                paras.Add(new SQLiteParameter("@thumb", mf.Thumb.ConvertToRelativePath(resPath + "\\Thumbnail")));
+                paras.Add(new SQLiteParameter("@thumb", mf.Thumb.ConvertToRelativePath(System.IO.Path.Combine(resPath, "Thumbnail"))));
             }
             // Zero for Version, Verts, Polys and FileSize is stored as NULL, not as 0. Readers
             // must treat NULL as "unknown".
@@ -83,11 +84,11 @@ namespace DAL
             paras.Add(new SQLiteParameter("@name", mf.Name));
             // Material files are stored relative to the Materials folder, but thumbnails share the
             // Thumbnail folder with models.
-            paras.Add(new SQLiteParameter("@path", mf.Path.ConvertToRelativePath(resPath + "\\Materials")));
+            paras.Add(new SQLiteParameter("@path", mf.Path.ConvertToRelativePath(System.IO.Path.Combine(resPath, "Materials"))));
             if (mf.Thumb == null) sql += "NULL,"; else
             {
                 sql += "@thumb,";
-                paras.Add(new SQLiteParameter("@thumb", mf.Thumb.ConvertToRelativePath(resPath + "\\Thumbnail")));
+                paras.Add(new SQLiteParameter("@thumb", mf.Thumb.ConvertToRelativePath(System.IO.Path.Combine(resPath, "Thumbnail"))));
             }
             if (mf.Version == 0) sql += "NULL,"; else
                 sql += mf.Version + ",";
@@ -166,7 +167,7 @@ namespace DAL
         }
 
         /// <summary>
-        /// Maps a resource class to the "type" value the download service expects. Scene, Local and
+        /// Maps a resource class to the "type" value the download service expects. App and
         /// any other class give an empty string.
         /// </summary>
         private string GetType(EcoEnum.ResClass rClass)
@@ -175,16 +176,14 @@ namespace DAL
             switch (rClass)
             {
                 case EcoEnum.ResClass.Model:
-                case EcoEnum.ResClass.Godel_Lamp:
-                case EcoEnum.ResClass.Flora:
+                case EcoEnum.ResClass.PTModel:
+                case EcoEnum.ResClass.HDModel:
                     type = "model";
                     break;
                 case EcoEnum.ResClass.Material:
                     type = "vray";
                     break;
-                case EcoEnum.ResClass.Scene:
-                    break;
-                case EcoEnum.ResClass.Local:
+                case EcoEnum.ResClass.App:
                     break;
             }
             return type;
@@ -421,7 +420,7 @@ namespace DAL
             dt.Columns.Add("Cost");
             var nvl = new NameValueCollection();
             nvl.Add("word", keyWord);
-            // Scene sends no type field at all. Classes not listed here search as models with type
+            // App sends no type field at all. Classes not listed here search as models with type
             // "1".
             switch (rClass)
             {
@@ -431,13 +430,13 @@ namespace DAL
                 case EcoEnum.ResClass.Material:
                     nvl.Add("type", "2");
                     break;
-                case EcoEnum.ResClass.Godel_Lamp:
+                case EcoEnum.ResClass.PTModel:
                     nvl.Add("type", "9");
                     break;
-                case EcoEnum.ResClass.Flora:
+                case EcoEnum.ResClass.HDModel:
                     nvl.Add("type", "10");
                     break;
-                case EcoEnum.ResClass.Scene:
+                case EcoEnum.ResClass.App:
                     break;
                 default:
                     nvl.Add("type", "1");
@@ -514,13 +513,13 @@ namespace DAL
                                 name = CutString(name, "vray材质");
                                 break;
                             case EcoEnum.ResClass.Model:
-                            case EcoEnum.ResClass.Godel_Lamp:
-                            case EcoEnum.ResClass.Flora:
+                            case EcoEnum.ResClass.PTModel:
+                            case EcoEnum.ResClass.HDModel:
                                 name = CutString(name, "3d模型");
                                 break;
-                            case EcoEnum.ResClass.Scene:
+                            case EcoEnum.ResClass.App:
                                 break;
-                            // Unlisted classes strip both the model and the material suffix. Scene
+                            // Unlisted classes strip both the model and the material suffix. App
                             // names are kept as they are.
                             default:
                                 name = CutString(name, "3d模型");

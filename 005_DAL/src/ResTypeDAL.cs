@@ -36,7 +36,7 @@ namespace DAL
 
         #region 查找***菜单结构
         /// <summary>
-        /// Lighting, Landscape and unknown kinds return an empty string, so the caller runs an
+        /// App and unknown kinds return an empty string, so the caller runs an
         /// empty statement.
         /// </summary>
         private string GetOlGroup(ResClass rClass)
@@ -44,17 +44,15 @@ namespace DAL
             string sql = string.Empty;
             switch (rClass)
             {
-                case ResClass.Models:
-                case ResClass.ModelsGallery:
-                case ResClass.ModelDemo:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     sql = string.Format("SELECT * FROM OLModGroup");
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     sql = string.Format("SELECT * FROM OLMatGroup");
                     break;
-                case ResClass.Lighting:
-                    break;
-                case ResClass.Landscape:
+                case ResClass.App:
                     break;
                 default:
                     break;
@@ -68,17 +66,15 @@ namespace DAL
             string sql = string.Empty;
             switch (rClass)
             {
-                case ResClass.Models:
-                case ResClass.ModelsGallery:
-                case ResClass.ModelDemo:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     sql = string.Format("SELECT * FROM ModelGroup");
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     sql = string.Format("SELECT * FROM MaterialGroup");
                     break;
-                case ResClass.Lighting:
-                    break;
-                case ResClass.Landscape:
+                case ResClass.App:
                     break;
                 default:
                     break;
@@ -203,17 +199,15 @@ namespace DAL
             string sql = string.Empty;
             switch (rc)
             {
-                case ResClass.Models:
-                case ResClass.ModelsGallery:
-                case ResClass.ModelDemo:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     sql = string.Format("INSERT OR IGNORE INTO ModelGroup (GroupName,GroupID,ClassName) values");
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     sql = string.Format("INSERT OR IGNORE INTO MaterialGroup (GroupName,GroupID,ClassName) values");
                     break;
-                case ResClass.Lighting:
-                    break;
-                case ResClass.Landscape:
+                case ResClass.App:
                     break;
                 default:
                     break;
@@ -230,17 +224,15 @@ namespace DAL
             string sql = string.Empty;
             switch (rc)
             {
-                case ResClass.Models:
-                case ResClass.ModelsGallery:
-                case ResClass.ModelDemo:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     sql = string.Format("INSERT OR IGNORE INTO OLModGroup (ID,GroupName,GroupID,ClassName,GCID) values");
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     sql = string.Format("INSERT OR IGNORE INTO OLMatGroup (ID,GroupName,GroupID,ClassName,GCID) values");
                     break;
-                case ResClass.Lighting:
-                    break;
-                case ResClass.Landscape:
+                case ResClass.App:
                     break;
                 default:
                     break;
@@ -395,17 +387,15 @@ namespace DAL
             string tableName = string.Empty;
             switch (rClass)
             {
-                case ResClass.Models:
-                case ResClass.ModelsGallery:
-                case ResClass.ModelDemo:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     tableName = "ModelGroup";
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     tableName = "MaterialGroup";
                     break;
-                case ResClass.Lighting:
-                    break;
-                case ResClass.Landscape:
+                case ResClass.App:
                     break;
                 default:
                     break;
@@ -418,17 +408,15 @@ namespace DAL
             string sql = string.Empty;
             switch (rc)
             {
-                case ResClass.Models:
-                case ResClass.ModelsGallery:
-                case ResClass.ModelDemo:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     sql = string.Format("DELETE FROM ModelGroup WHERE ");
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     sql = string.Format("DELETE FROM MaterialGroup WHERE ");
                     break;
-                case ResClass.Lighting:
-                    break;
-                case ResClass.Landscape:
+                case ResClass.App:
                     break;
                 default:
                     break;
@@ -450,7 +438,7 @@ namespace DAL
         }
 
         /// <summary>
-        /// For models, FGroup renames the top-level GroupName and Group renames a child's
+        /// For models, SubNode renames the top-level GroupName and SubSubNode renames a child's
         /// ClassName. Materials always rename GroupName. Other combinations give an empty prefix.
         /// </summary>
         private string GetReanme(NodeType ntype, ResClass rc)
@@ -458,33 +446,31 @@ namespace DAL
             string sql = string.Empty;
             switch (rc)
             {
-                case ResClass.Models:
-                case ResClass.ModelsGallery:
-                case ResClass.ModelDemo:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     switch (ntype)
                     {
-                        case NodeType.FClass:
+                        case NodeType.Node:
                             break;
-                        case NodeType.FGroup:
+                        case NodeType.SubNode:
                             sql = string.Format("UPDATE ModelGroup SET GroupName = ");
                             break;
-                        case NodeType.Group:
+                        case NodeType.SubSubNode:
                             sql = string.Format("UPDATE ModelGroup SET ClassName = ");
                             break;
-                        case NodeType.Class:
+                        case NodeType.FileNode:
                             break;
-                        case NodeType.Sub:
+                        case NodeType.AppNode:
                             break;
                         default:
                             break;
                     }
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     sql = string.Format("UPDATE MaterialGroup SET GroupName = ");
                     break;
-                case ResClass.Lighting:
-                    break;
-                case ResClass.Landscape:
+                case ResClass.App:
                     break;
                 default:
                     break;

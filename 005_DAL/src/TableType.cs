@@ -6,6 +6,6 @@ namespace DAL
     public enum TableType
     {
         ModelGroup, MaterialGroup, OlModelGroup, OlMaterialGroup,
-        Models, Materials, LastUsed, Options, DeleteTrigger
+        Models, Materials, LastUsed, Options, DeleteTrigger, LocalFile
     }
 }

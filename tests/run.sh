@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Runs the test assembly under Mono (run `dotnet build SyviTro.slnx` first); the last line is "N passed, N failed".
+cd "$(dirname "$0")/.." || exit 2
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+xml=$(mktemp)
+mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/SyviTro.Tests.dll -xml "$xml"
+rc=$?
+passed=$(grep -o 'passed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+failed=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+errors=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
+rm -f "$xml"
+echo "${passed:-0} passed, $(( ${failed:-0} + ${errors:-0} )) failed"
+[ "$rc" -eq 0 ] && [ -n "$passed" ]
