@@ -173,7 +173,7 @@ namespace Model
                 {
                     _DownlodaCount = value;
                     if (PropChanged != null)
-                        PropChanged("DownloadCount");
+                        PropChanged("DownlodaCount");
                 }
             }
         }

@@ -55,7 +55,7 @@ namespace SyviTro.EcoControlEX
             ecoTreeViewControl1.AddDefaultNode(this.ResStatu);
             switch (ResStatu)
             {
-                case Model.EcoEnum.ResStatus.None:
+                case Model.EcoEnum.ResStatus.Oline:
                     ecoTreeViewControl1.AddBtnSwitch = false;
                     ModNode.ContextMenuStrip = null;
                     MatNode.ContextMenuStrip = null;
@@ -69,7 +69,7 @@ namespace SyviTro.EcoControlEX
                         typeof(EcoTemplate.EcoTreeSubSubNode),
                         BLL.ResTypeBLL.GetGroup(this.ResStatu, Model.EcoEnum.ResClass.Material));
                     break;
-                case Model.EcoEnum.ResStatus.In:
+                case Model.EcoEnum.ResStatus.Local:
                     ModNode.ContextMenuStrip = this.Meu_Node;
                     MatNode.ContextMenuStrip = this.Meu_Node;
                     ModNode.DataBinding(
@@ -83,7 +83,7 @@ namespace SyviTro.EcoControlEX
                         BLL.ResTypeBLL.GetGroup(this.ResStatu, Model.EcoEnum.ResClass.Material));
                     ecoTreeViewControl1.AddBtnSwitch = true;
                     break;
-                case Model.EcoEnum.ResStatus.Out:
+                case Model.EcoEnum.ResStatus.AppLib:
                     ecoTreeViewControl1.AddBtnSwitch = false;
                     break;
             }
@@ -138,7 +138,7 @@ namespace SyviTro.EcoControlEX
             {
                 ItemCreated(nType, e);
             }
-            if (ResStatu != Model.EcoEnum.ResStatus.In)
+            if (ResStatu != Model.EcoEnum.ResStatus.Local)
             {
                 return;
             }
@@ -153,7 +153,7 @@ namespace SyviTro.EcoControlEX
                 case Model.EcoEnum.NodeType.SubSubNode:
                     e.Item.Item.ContextMenuStrip = this.Meu_SubSubNode;
                     break;
-                case Model.EcoEnum.NodeType.Item:
+                case Model.EcoEnum.NodeType.FileNode:
                     break;
             }
         }
@@ -400,7 +400,7 @@ namespace SyviTro.EcoControlEX
             this.ecoStateControl1.Borders.RightColor = System.Drawing.Color.FromArgb(((int)(((byte)(56)))), ((int)(((byte)(61)))), ((int)(((byte)(75)))));
             this.ecoStateControl1.Location = new System.Drawing.Point(0, 50);
             this.ecoStateControl1.Name = "ecoStateControl1";
-            this.ecoStateControl1.ResStatu = Model.EcoEnum.ResStatus.None;
+            this.ecoStateControl1.ResStatu = Model.EcoEnum.ResStatus.Oline;
             this.ecoStateControl1.RightBottom = ((System.Drawing.Image)(resources.GetObject("ecoStateControl1.RightBottom")));
             this.ecoStateControl1.Size = new System.Drawing.Size(60, 480);
             this.ecoStateControl1.StatusChanged += new System.EventHandler(this.ecoToolsControl1_StatusChanged);

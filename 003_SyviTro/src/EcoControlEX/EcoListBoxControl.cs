@@ -36,8 +36,8 @@ namespace SyviTro.EcoControlEX
         /// Defaults are Online status and the max class, with SelectedClassID 0 until a category is
         /// chosen.
         /// </summary>
-        ResStatus _RStatu = ResStatus.Online;
-        ResClass _RClass = ResClass.max;
+        ResStatus _RStatu = ResStatus.Oline;
+        ResClass _RClass = ResClass.Model;
 
         public ResStatus RStatu
         {
@@ -120,15 +120,15 @@ namespace SyviTro.EcoControlEX
             //绑定数据             
             switch (RClass)
             {              
-                case ResClass.max:
+                case ResClass.Model:
                     this.ModStateBar.ResetState();
                     this.ecoListBox1.Template = typeof(FileTemplate);                                                          
                     break;
-                case ResClass.mat:
+                case ResClass.Material:
                     this.HideToolBar = false;                    
                     this.ecoListBox1.Template = typeof(MatTemplate);                                          
                     break;
-                case ResClass.app:
+                case ResClass.App:
                     this.HideToolBar = false;
                     this.ecoListBox1.Template = typeof(AppTemplate);                    
                     break;
@@ -190,13 +190,13 @@ namespace SyviTro.EcoControlEX
             // keep their menu if RStatu changes later.
             switch (this.RStatu)
             {
-                case ResStatus.Online:
+                case ResStatus.Oline:
                     e.Control.ContextMenuStrip = Meu_OlineNode;
                     break;
                 case ResStatus.Local:
                     e.Control.ContextMenuStrip = Meu_LocalNode;
                     break;
-                case ResStatus.App:
+                case ResStatus.AppLib:
                     e.Control.ContextMenuStrip = Meu_AppNode;
                     break;
             }          
@@ -227,7 +227,7 @@ namespace SyviTro.EcoControlEX
         private void ModStateBar_FreeBtnClicked(object sender, System.EventArgs e)
         {
             // Only RClass changes here; status, category and the search state are kept.
-            this.RClass = ResClass.model_free;
+            this.RClass = ResClass.PTModel;
 
             DisplayModel(); 
         }
@@ -239,7 +239,7 @@ namespace SyviTro.EcoControlEX
         /// <param name="e"></param>
         private void ModStateBar_PaidBtnClicked(object sender, System.EventArgs e)
         {
-            this.RClass = ResClass.model_paid;
+            this.RClass = ResClass.HDModel;
             DisplayModel();                            
         }
 
@@ -252,7 +252,7 @@ namespace SyviTro.EcoControlEX
         /// <param name="e"></param>
         private void ModStateBar_AllBtnClicked(object sender, System.EventArgs e)
         {
-            this.RClass = ResClass.max;   
+            this.RClass = ResClass.Model;   
             DisplayModel();
         }
         /// <summary>
@@ -453,7 +453,7 @@ namespace SyviTro.EcoControlEX
                 // PageModel is null, the empty list made above is bound and count stays 0.
                 if (SearchSwitch)
                 {
-                    if (PageModel != null) modlist = ResFileBLL.GetMaxFilePage(ref count, PageNumber, PageModel);
+                    if (PageModel != null) modlist = ResFileBLL.GetMaxFilePage(out count, PageNumber, PageModel);
                 }
                 else
                 {

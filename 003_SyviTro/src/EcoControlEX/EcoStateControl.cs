@@ -38,7 +38,7 @@ namespace SyviTro.EcoControlEX
         /// <summary>
         /// Starts as Online to match Btn_Online, which the designer creates checked.
         /// </summary>
-        private ResStatus _ResStatu = ResStatus.Online;
+        private ResStatus _ResStatu = ResStatus.Oline;
         /// <summary>
         /// 当前资源状态
         /// </summary>
@@ -84,7 +84,7 @@ namespace SyviTro.EcoControlEX
                 // status is still readable and StatusChanged has not fired yet.
                 if (this.OnlineBtnClicked != null)
                     this.OnlineBtnClicked(sender, new EventArgs());
-                this.ResStatu = ResStatus.Online;
+                this.ResStatu = ResStatus.Oline;
             }
         }
 
@@ -103,7 +103,7 @@ namespace SyviTro.EcoControlEX
             {
                 if (this.AppBtnClicked != null)
                     this.AppBtnClicked(sender, new EventArgs());
-                this.ResStatu = ResStatus.App;
+                this.ResStatu = ResStatus.AppLib;
             }
         }
     }

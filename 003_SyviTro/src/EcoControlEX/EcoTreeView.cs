@@ -1,7 +1,7 @@
 using DSkin.Controls;
 using Model;
 using System.Windows.Forms;
-using static Model.EcoEnum;
+using Model.EcoEnum;
 
 namespace SyviTro.EcoControlEX
 {

@@ -82,7 +82,7 @@ namespace SyviTro.EcoControlEX
         {
             base.OnLoad(e);
             // Fills the tree with the model and material roots when the control first loads.
-            AddDefaultNode(ResStatus.None);
+            AddDefaultNode(ResStatus.Oline);
         }
 
         #region 对树形列表内的滚动条进行处理
@@ -182,20 +182,20 @@ namespace SyviTro.EcoControlEX
             Tre_Class.Nodes.Clear();
             switch (rstatu)
             {
-                case ResStatus.None:
-                case ResStatus.MAXModelBrowse:
+                case ResStatus.Oline:
+                case ResStatus.Local:
                     //添加模型节点
-                    Model = (EcoTreeNode)AddNode(ResClass.ModelClass, "素材模型").Item.Controls[0];
+                    Model = (EcoTreeNode)AddNode(ResClass.Model, "素材模型").Item.Controls[0];
                     //添加材质节点
-                    Material = (EcoTreeNode)AddNode(ResClass.MaterialClass, "Vray材质").Item.Controls[0];
+                    Material = (EcoTreeNode)AddNode(ResClass.Material, "Vray材质").Item.Controls[0];
 
                     // Model children use EcoTreeSubNode and material children use
                     // EcoTreeSubSubNode, so the two trees get different child templates.
                     Model.SubNodeType = typeof(EcoTreeSubNode);//设置子节点的模板类型
                     Material.SubNodeType = typeof(EcoTreeSubSubNode);//设置子节点的模板类型
                     break;
-                case ResStatus.MAXAnimBrowse:
-                    AddNode(ResClass.CommonClass, "3ds Max");
+                case ResStatus.AppLib:
+                    AddNode(ResClass.App, "3ds Max");
                     break;
             }
             // Disposing any leftover selection makes CheckSelectedNode reject it, so add, delete
@@ -213,20 +213,17 @@ namespace SyviTro.EcoControlEX
             treeNode.Text = name;
             switch (rclass)
             {
-                case ResClass.ModelClass:
                 case ResClass.Model:
-                // Model and None fall back to the model category and are tagged ModelClass.
-                case ResClass.None:
                     treeNode.Template = typeof(EcoTreeNode);
-                    treeNode.Tag = ResClass.ModelClass;
+                    treeNode.Tag = ResClass.Model;
                     break;
-                case ResClass.MaterialClass:
+                case ResClass.Material:
                     treeNode.Template = typeof (EcoTreeNode);
-                    treeNode.Tag = ResClass.MaterialClass;
+                    treeNode.Tag = ResClass.Material;
                     break;
-                case ResClass.CommonClass:
+                case ResClass.App:
                     treeNode.Template = typeof(EcoTreeSubSubNode);
-                    treeNode.Tag = ResClass.CommonClass;
+                    treeNode.Tag = ResClass.App;
                     break;
                 // Any other value adds a node with no template or tag. Its item then has no
                 // INodeADR for the event handlers to cast.

@@ -7,7 +7,6 @@ using SyviTro.EcoInterface;
 using Model;
 using SyviTro.EcoControlEX;
 using SyviTro.EcoTemplate;
-using Model.EcoEntity;
 using BLL;
 using Model.EcoEnum;
 using System.Threading;
@@ -38,7 +37,7 @@ namespace SyviTro.EcoForm
             // the UI thread through Invoke.
             ThreadPool.QueueUserWorkItem(t =>
             {
-                List<EcoClassNode> ModList = ResTypeBLL.GetOlGroup(ResClass.Mod);
+                List<EcoClassNode> ModList = ResTypeBLL.GetOlGroup(ResClass.Model);
                 List<EcoClassNode> MatList = ResTypeBLL.GetOlGroup(ResClass.Material);
                 // 预处理配置文件和相关缓存
                 acb.StarupSetting(Application.StartupPath);
@@ -75,7 +74,7 @@ namespace SyviTro.EcoForm
         /// </summary>
         public void ResetDownloadedData()
         {
-            ResDownloadStates.ModDowned = ResFileBLL.GetDownedResfile(ResClass.Mod);
+            ResDownloadStates.ModDowned = ResFileBLL.GetDownedResfile(ResClass.Model);
             ResDownloadStates.MatDowned = ResFileBLL.GetDownedResfile(ResClass.Material);
         }
         /// <summary>
@@ -129,9 +128,9 @@ namespace SyviTro.EcoForm
             {
                 // Online and downloaded views both start with models; only the downloaded and
                 // plugin views show the file toolbar.
-                case ResStatus.OnLine: ecoListBoxControl1.FileToolsBar = false; ecoListBoxControl1.RClass = ResClass.Mod; break;
-                case ResStatus.Downloaded: ecoListBoxControl1.FileToolsBar = true; ecoListBoxControl1.RClass = ResClass.Mod; break;
-                case ResStatus.Plus: ecoListBoxControl1.FileToolsBar = true; ecoListBoxControl1.RClass = ResClass.Plus; break;
+                case ResStatus.Oline: ecoListBoxControl1.FileToolsBar = false; ecoListBoxControl1.RClass = ResClass.Model; break;
+                case ResStatus.Local: ecoListBoxControl1.FileToolsBar = true; ecoListBoxControl1.RClass = ResClass.Model; break;
+                case ResStatus.AppLib: ecoListBoxControl1.FileToolsBar = true; ecoListBoxControl1.RClass = ResClass.App; break;
             }
         }
         // 搜索按钮单击
@@ -144,8 +143,8 @@ namespace SyviTro.EcoForm
                 // The search title follows the class already set on the list. Ext and All share
                 // the model title; any other class leaves the title empty.
                 case ResClass.Material: Title = string.Format("VRay材质>{0}", keyword); break;
-                case ResClass.Plus: Title = string.Format("程序集>{0}", keyword); break;
-                case ResClass.Mod: case ResClass.Ext: case ResClass.All: Title = string.Format("素材模型>{0}", keyword); break;
+                case ResClass.App: Title = string.Format("程序集>{0}", keyword); break;
+                case ResClass.Model: case ResClass.PTModel: case ResClass.HDModel: Title = string.Format("素材模型>{0}", keyword); break;
             }
             ecoSearchControl1.Title = Title;
         }
@@ -274,9 +273,9 @@ namespace SyviTro.EcoForm
             this.ecoListBoxControl1.Name = "ecoListBoxControl1";
             this.ecoListBoxControl1.PageCount = 1;
             this.ecoListBoxControl1.PageNumber = 1;
-            this.ecoListBoxControl1.RClass = Model.EcoEnum.ResClass.Mod;
+            this.ecoListBoxControl1.RClass = Model.EcoEnum.ResClass.Model;
             this.ecoListBoxControl1.RightBottom = ((System.Drawing.Image)(resources.GetObject("ecoListBoxControl1.RightBottom")));
-            this.ecoListBoxControl1.RStatu = Model.EcoEnum.ResStatus.OnLine;
+            this.ecoListBoxControl1.RStatu = Model.EcoEnum.ResStatus.Oline;
             this.ecoListBoxControl1.SearchSwitch = false;
             this.ecoListBoxControl1.SelectedClassID = 0;
             this.ecoListBoxControl1.Size = new System.Drawing.Size(625, 480);
@@ -291,7 +290,7 @@ namespace SyviTro.EcoForm
             this.ecoClassControl1.Location = new System.Drawing.Point(0, 0);
             this.ecoClassControl1.Margin = new System.Windows.Forms.Padding(0);
             this.ecoClassControl1.Name = "ecoClassControl1";
-            this.ecoClassControl1.ResStatu = Model.EcoEnum.ResStatus.OnLine;
+            this.ecoClassControl1.ResStatu = Model.EcoEnum.ResStatus.Oline;
             this.ecoClassControl1.RightBottom = ((System.Drawing.Image)(resources.GetObject("ecoClassControl1.RightBottom")));
             this.ecoClassControl1.Size = new System.Drawing.Size(235, 530);
             this.ecoClassControl1.TabIndex = 0;

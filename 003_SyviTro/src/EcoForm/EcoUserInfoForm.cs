@@ -18,6 +18,7 @@ namespace SyviTro.EcoForm
         {
             base.OnLoad(e);
             UserBLL Object = new UserBLL();
+            UserModel.PropChanged += UserModel_PropChanged;
             // Points are refreshed before the model is read, so the labels show current values.
             Object.RefreshUserPoint();
             Limit = UserModel.DownlodaNumber;
@@ -74,6 +75,7 @@ namespace SyviTro.EcoForm
             base.OnDeactivate(e);
             // Losing focus closes and disposes the panel so it behaves as a drop-down; each
             // opening needs a new instance.
+            UserModel.PropChanged -= UserModel_PropChanged;
             this.Close();
             this.Dispose();
         }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using SyviTro.EcoControlEX;
 using Model;
-using static Model.EcoEnum;
+using Model.EcoEnum;
 
 namespace SyviTro.EcoInterface
 {

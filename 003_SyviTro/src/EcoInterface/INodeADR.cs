@@ -1,4 +1,5 @@
 using Model;
+using EcoEnum = Model.EcoEnum;
 
 namespace SyviTro.EcoInterface
 {

@@ -10,7 +10,6 @@ using Model;
 using SyviTro.EcoControlEX;
 using SyviTro.EcoInterface;
 using SyviTro.EcoTemplate;
-using SyviTro.EmbedKit;
 
 namespace SyviTro.EcoTemplate
 {
@@ -29,7 +28,7 @@ namespace SyviTro.EcoTemplate
             base.OnLoad(e);
             Lbl_Name.Text = base.Node.Text;
             // An untagged root defaults to 模型.
-            this.RClass = base.Node.Tag == null ? ResClass.模型 : (ResClass)base.Node.Tag;
+            this.RClass = base.Node.Tag == null ? ResClass.Model : (ResClass)base.Node.Tag;
             base.Node.NodesOpenOrClose += new EventHandler(Node_NodesOpenOrClose);
         }
 
@@ -73,7 +72,7 @@ namespace SyviTro.EcoTemplate
                 }
             }
         }
-        NodeType _NodeType = NodeType.主节点;
+        NodeType _NodeType = NodeType.Node;
         ResClass _RClass;
         Type _SubNodeType;
         /// <summary>

@@ -9,7 +9,6 @@ using Model;
 using SyviTro.EcoControlEX;
 using DSkin.Forms;
 using SyviTro.EcoInterface;
-using SyviTro.EmbedKit;
 
 namespace SyviTro.EcoTemplate
 {
@@ -36,7 +35,7 @@ namespace SyviTro.EcoTemplate
             this.RClass = base.Node.Tag == null ? GetParentClass() : (ResClass)base.Node.Tag;
             base.Node.NodesOpenOrClose += new EventHandler(Node_NodesOpenOrClose);
         }
-        NodeType _NodeType = NodeType.子节点;
+        NodeType _NodeType = NodeType.SubNode;
         ResClass _RClass;
         int _ID;
         /// <summary>
@@ -144,20 +143,18 @@ namespace SyviTro.EcoTemplate
 
         public void SetTitle(EcoSearchControl es)
         {
-            // For 程序集 and 模型贴图 the current title is left unchanged.
+            // For 程序集 the current title is left unchanged.
             switch (GetParentClass())
             {
-                case ResClass.材质:
+                case ResClass.Material:
                     es.Title = string.Format("VRay材质>{0}", this.Lab_Name.Text);
                     break;
-                case ResClass.模型:
-                case ResClass.模型下拉列表:
-                case ResClass.修改器列表:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     es.Title = string.Format("素材模型>{0}", this.Lab_Name.Text);
                     break;
-                case ResClass.程序集:
-                    break;
-                case ResClass.模型贴图:
+                case ResClass.App:
                     break;
             }
         }

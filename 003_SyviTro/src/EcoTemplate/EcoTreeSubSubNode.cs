@@ -9,7 +9,6 @@ using Model;
 using SyviTro.EcoControlEX;
 using DSkin.Forms;
 using SyviTro.EcoInterface;
-using SyviTro.EmbedKit;
 
 namespace SyviTro.EcoTemplate
 {
@@ -35,7 +34,7 @@ namespace SyviTro.EcoTemplate
             // it has no children to fold.
             this.RClass = base.Node.Tag == null ? GetParentClass() : (ResClass)base.Node.Tag;
         }
-        NodeType _NodeType = NodeType.级子节点;
+        NodeType _NodeType = NodeType.SubSubNode;
         int _ID;
         ResClass _RClass;
         /// <summary>
@@ -122,7 +121,7 @@ namespace SyviTro.EcoTemplate
             // is treated as 程序集.
             if ((object)base.Node.ParentNode == this.HostControl)
             {
-                return ResClass.程序集;
+                return ResClass.App;
             }
             else
                return ((IDisplayModel)((DSkinTreeViewNode)base.Node.ParentNode).Item.Controls[0]).GetParentClass();
@@ -135,20 +134,17 @@ namespace SyviTro.EcoTemplate
         {
             switch (GetParentClass())
             {
-                case ResClass.材质:
+                case ResClass.Material:
                     es.Title = string.Format("VRay材质>{0}", this.Lab_Name.Text);
                     break;
-                case ResClass.模型:
-                case ResClass.模型下拉列表:
-                case ResClass.修改器列表:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     es.Title = string.Format("素材模型>{0}",this.Lab_Name.Text);
                     break;
                 // Only this level gives a title for 程序集, matching the root case in GetParentClass.
-                case ResClass.程序集:
+                case ResClass.App:
                     es.Title = string.Format("程序集>{0}", this.Lab_Name.Text);
-                    break;
-                // For 模型贴图 the current title is left unchanged.
-                case ResClass.模型贴图:
                     break;
             }
         }

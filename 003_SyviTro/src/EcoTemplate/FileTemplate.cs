@@ -233,7 +233,7 @@ namespace SyviTro.EcoTemplate
 
         DSkin.DirectUI.DuiPictureBox Pic_Download;
         DSkin.DirectUI.DuiProgressBar Prg_Download;
-        private NodeType _NodeType = NodeType.File;
+        private NodeType _NodeType = NodeType.FileNode;
         private IntPtr maxHwnd = IntPtr.Zero;
         #endregion
 
@@ -245,14 +245,14 @@ namespace SyviTro.EcoTemplate
             // after this re-apply the icon from Data either way.
             switch (this.RStatu)
             {
-                case ResStatus.唯一:
+                case ResStatus.Oline:
                     break;
-                case ResStatus.下载完成:
+                case ResStatus.Local:
 
                     this.Downloaded = true;
                     Lab_Point.Visible = false;
                     break;
-                case ResStatus.下载中:
+                case ResStatus.AppLib:
                     break;
             }
             Downloaded = Data.IsDownloaded;
@@ -347,9 +347,9 @@ namespace SyviTro.EcoTemplate
                         Data.Polys = infomax.Polys;
                         // The model's info, group and thumbnail must all be filled in before
                         // AddFile records it locally. The archive is deleted only afterwards.
-                        Data.ClassID = ResTypeBLL.CreateGroup(ResClass.模型, Data.CaseID);
+                        Data.ClassID = ResTypeBLL.CreateGroup(ResClass.Model, Data.CaseID);
                         Data.Thumb = MaxFileHelper.SaveImage(Thumb);
-                        ResFileBLL.AddFile(ResClass.模型, Data);
+                        ResFileBLL.AddFile(ResClass.Model, Data);
                         File.Delete(Data.DownloadState.SavePath);
                         Data.IsDownloading = false;
                         Downloaded = true;
@@ -503,7 +503,7 @@ namespace SyviTro.EcoTemplate
             if (!CheckStates.CheckLogin(true)) return;
             if (!CheckStates.ResPathExists(true)) return;
             string url = null, caseid = null;
-            if (ResFileBLL.GetDownloadUrl(RClass, Data.XYID, ref url, ref caseid))
+            if (ResFileBLL.GetDownloadUrl(RClass, Data.XYID, out url, out caseid))
             {
                 Downloading = true;
                 this.Data.CaseID = caseid;
@@ -511,17 +511,15 @@ namespace SyviTro.EcoTemplate
                 // not put in any list.
                 switch (RClass)
                 {
-                    case ResClass.模型:
-                    case ResClass.动画:
-                    case ResClass.环境:
+                    case ResClass.Model:
+                    case ResClass.PTModel:
+                    case ResClass.HDModel:
                         ResDownloadStates.ModDowning.Add(Data);
                         break;
-                    case ResClass.材质:
+                    case ResClass.Material:
                         ResDownloadStates.MatDowning.Add(Data);
                         break;
-                    case ResClass.灯光:
-                        break;
-                    case ResClass.脚本:
+                    case ResClass.App:
                         break;
                 }
                 // The temp file is named after the last part of the URL.

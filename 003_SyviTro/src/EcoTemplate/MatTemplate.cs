@@ -6,6 +6,7 @@ using DSkin.Forms;
 using DSkin.DirectUI;
 using BLL;
 using Model;
+using EcoEnum = Model.EcoEnum;
 using Tool;
 
 namespace SyviTro.EcoTemplate
@@ -55,10 +56,10 @@ namespace SyviTro.EcoTemplate
                         Data.FileSize = dres_file.FileSize;
 
                         // The group must exist before AddFile so the record gets its ClassID.
-                        Data.ClassID = ResTypeBLL.CreateGroup(EcoEnum.ResClass.Mat, Data.CaseID);
+                        Data.ClassID = ResTypeBLL.CreateGroup(EcoEnum.ResClass.Material, Data.CaseID);
 
                         Data.Thumb = MaxFileHelper.SaveImage(Thumb);
-                        ResFileBLL.AddFile(EcoEnum.ResClass.Mat, Data);
+                        ResFileBLL.AddFile(EcoEnum.ResClass.Material, Data);
 
                         // The archive is deleted only after the record is stored, so a failure
                         // earlier keeps it for another try.
