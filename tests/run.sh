@@ -1,7 +1,9 @@
 #!/usr/bin/env bash
-# Runs the test assembly under Mono (run `dotnet build SyviTro.slnx` first); the last line is "N passed, N failed".
+# Runs the test assembly under Mono with the web API stand-in (run `dotnet build SyviTro.slnx` first);
+# the last line is "N passed, N failed".
 cd "$(dirname "$0")/.." || exit 2
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+. stubs/ApiServer/start.sh
 xml=$(mktemp)
 mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/SyviTro.Tests.dll -xml "$xml"
 rc=$?
@@ -9,5 +11,6 @@ passed=$(grep -o 'passed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
 errors=$(grep -o 'errors="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
 rm -f "$xml"
+[ -z "$API_PID" ] || kill "$API_PID"
 echo "${passed:-0} passed, $(( ${failed:-0} + ${errors:-0} )) failed"
 [ "$rc" -eq 0 ] && [ -n "$passed" ]

@@ -103,7 +103,7 @@ namespace BLL
                 return;
             }
 
-            if (ResTypeBLL.GetGroup(ResStatus.Ld, ResClass.Models).Count == 0)
+            if (ResTypeBLL.GetGroup(ResStatus.Local, ResClass.Model).Count == 0)
             {
                 string[][] arrs = new string[][] 
                 { 
@@ -116,11 +116,11 @@ namespace BLL
                 {
                     // The first entry of each row is the root name; its returned ID becomes the
                     // parent of the remaining entries.
-                    int id = ResTypeBLL.CreateGroup(NodeType.RootNode, ResClass.Models, 0, arr[0]);
+                    int id = ResTypeBLL.CreateGroup(NodeType.Node, ResClass.Model, 0, arr[0]);
 
                     for (int i = 1; i < arr.Length; i++)
                     {
-                        ResTypeBLL.CreateGroup(NodeType.NodeChild, ResClass.Models, id, arr[i]);
+                        ResTypeBLL.CreateGroup(NodeType.SubNode, ResClass.Model, id, arr[i]);
                     }
                 }
             }
@@ -216,7 +216,7 @@ namespace BLL
                 if (!File.Exists(upFile))
                 {
                     System.Windows.Forms.MessageBox.Show("更新程序丢失，请到官网下载最新版本！");
-                    System.Diagnostics.Process.Start("http://www.vendor.example/zt/syvitro.html");
+                    NetHelper.OpenUrl("http://www.vendor.example/zt/syvitro.html");
                     return;
                 }
                 string mss = string.Format("版本号:{0}\r\n发布日期:{1}\r\n更新内容:\r\n{2}",

@@ -55,16 +55,16 @@ namespace BLL
         /// <param name="mFile">文件信息</param>
         public static void AddFile(ResClass rClass, MaxFile mFile)
         {
-            // Models, scenes and lights share the model table; unknown classes are ignored.
+            // Model, PTModel and HDModel share the model table; unknown classes are ignored.
             ResFileDAL rd = new ResFileDAL();
             switch (rClass)
             {
-                case ResClass.Models:
-                case ResClass.Scenes:
-                case ResClass.Lights:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     rd.AddModel(mFile);
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     rd.AddMaterial(mFile);
                     break;
                 default:
@@ -85,12 +85,12 @@ namespace BLL
             MaxFile mf = new MaxFile();
             switch (rClass)
             {
-                case ResClass.Models:
-                case ResClass.Scenes:
-                case ResClass.Lights:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     mf = GetMaxFileInfo(file);
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     mf = GetFileInfo(file);
                     break;
                 default:
@@ -194,12 +194,12 @@ namespace BLL
             string table = string.Empty;
             switch (rClass)
             {
-                case ResClass.Models:
-                case ResClass.Scenes:
-                case ResClass.Lights:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     table = "Models";
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     table = "Materials";
                     break;
                 default:
@@ -330,21 +330,21 @@ namespace BLL
             pageCount = 0;
             ResFileDAL rd = new ResFileDAL();
             // The server fills pageCount for the requested page of 60 items.
-            List<OlMaxFile> maxList = rd.GetOnlineData(ref pageCount, page, 60, rClass, classID);
+            List<OlMaxFile> maxList = rd.GetOnlineData(out pageCount, page, 60, rClass, classID);
 
             // 获取已下载的文件列表
             List<OlMaxFile> downed = null;
             List<OlMaxFile> downing = null;
             switch (rClass)
             {
-                case ResClass.Models:
-                case ResClass.Scenes:
-                case ResClass.Lights:
-                    // Models, scenes and lights share the model download state lists.
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
+                    // Model, PTModel and HDModel share the model download state lists.
                     downed = ResDownloadStates.ModDowned;
                     downing = ResDownloadStates.ModDowning;
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     downed = ResDownloadStates.MatDowned;
                     downing = ResDownloadStates.MatDowning;
                     break;
@@ -398,14 +398,14 @@ namespace BLL
             List<BaseFileClass> list = new List<BaseFileClass>();
             switch (rStatu)
             {
-                case ResStatus.Ed:
+                case ResStatus.Oline:
                     // ConvertAll only upcasts; each element stays the same object.
                     list = GetOlFile(out pageCount, rClass, page, classID).ConvertAll<BaseFileClass>(x => x);
                     break;
-                case ResStatus.Ld:
+                case ResStatus.Local:
                     list = GetLcFile(out pageCount, rClass, page, classID).ConvertAll<BaseFileClass>(x => x);
                     break;
-                case ResStatus.Apps:
+                case ResStatus.AppLib:
                     ResFileDAL rf = new ResFileDAL();
                     list = rf.GetMaxAppDir().ConvertAll<BaseFileClass>(x => x);
                     break;
@@ -449,14 +449,14 @@ namespace BLL
             List<BaseFileClass> list = new List<BaseFileClass>();
             switch (rStatu)
             {
-                case ResStatus.Ed:
+                case ResStatus.Oline:
                     list = FindOlFile(rClass, keyword).ConvertAll<BaseFileClass>(x => x);
                     break;
-                case ResStatus.Ld:
+                case ResStatus.Local:
                     list = FindLcFile(rClass, keyword).ConvertAll<BaseFileClass>(x => x);
                     break;
                 // App entries are not searchable, so an empty list is returned.
-                case ResStatus.Apps:
+                case ResStatus.AppLib:
                     break;
             }
             return list;
@@ -474,12 +474,12 @@ namespace BLL
             string fType = string.Empty;
             switch (fileType)
             {
-                case ResClass.Models:
-                case ResClass.Scenes:
-                case ResClass.Lights:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     fType = "#model";
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     fType = "#material";
                     break;
                 default:

@@ -39,13 +39,13 @@ namespace BLL
             ResTypeDAL rd = new ResTypeDAL();
             switch (rStatu)
             {
-                case ResStatus.Ed:
+                case ResStatus.Oline:
                     list = rd.GetOlRes(rClass);
                     break;
-                case ResStatus.Ld:
+                case ResStatus.Local:
                     list = rd.GetLcRes(rClass);
                     break;
-                case ResStatus.Apps:
+                case ResStatus.AppLib:
                     break;
             }
             return (List<EcoClassNode>)ConvertHelper.convertToList<EcoClassNode>(list);
@@ -63,21 +63,21 @@ namespace BLL
             ResTypeDAL rd = new ResTypeDAL();
             
             //模型文件
-            List<EcoClassNode> ecnOs = rd.GetOlClass(ResClass.Models);
+            List<EcoClassNode> ecnOs = rd.GetOlClass(ResClass.Model);
             // Nodes are rewritten only when the local and server counts differ; renames with equal
             // counts are not picked up.
-            List<EcoClassNode> ecnLs = GetGroup(ResStatus.Ed, ResClass.Models);
+            List<EcoClassNode> ecnLs = GetGroup(ResStatus.Oline, ResClass.Model);
             if (ecnLs.Count != ecnOs.Count)
             {
-                rd.CretaeOlNode(ResClass.Models, ecnOs);
+                rd.CretaeOlNode(ResClass.Model, ecnOs);
             }
 
             //材质文件
-            List<EcoClassNode> ecmOs = rd.GetOlClass(ResClass.Materials);
-            List<EcoClassNode> ecmLs = GetGroup(ResStatus.Ed, ResClass.Materials);
+            List<EcoClassNode> ecmOs = rd.GetOlClass(ResClass.Material);
+            List<EcoClassNode> ecmLs = GetGroup(ResStatus.Oline, ResClass.Material);
             if (ecmLs.Count != ecmOs.Count)
             {
-                rd.CretaeOlNode(ResClass.Materials, ecmOs);
+                rd.CretaeOlNode(ResClass.Material, ecmOs);
             }
         }
 
@@ -104,17 +104,17 @@ namespace BLL
             int id = 0;
             switch (nType)
             {
-                case NodeType.RootNode:
+                case NodeType.Node:
                     id = rd.AddNode(rClass, name);
                     break;
-                case NodeType.NodeChild:
+                case NodeType.SubNode:
                     id = rd.AddNode(rClass, parentID, name);
                     break;
-                case NodeType.NodeLeaf:
+                case NodeType.SubSubNode:
                     break;
-                case NodeType.Group:
+                case NodeType.AppNode:
                     break;
-                case NodeType.Resource:
+                case NodeType.FileNode:
                     break;
             }
             return id;
@@ -132,12 +132,12 @@ namespace BLL
             KeyValuePair<string, string> classNames = new KeyValuePair<string, string>();
             switch (rClass)
             {
-                case ResClass.Models:
-                case ResClass.Scenes:
-                case ResClass.Lights:
+                case ResClass.Model:
+                case ResClass.PTModel:
+                case ResClass.HDModel:
                     classNames = rd.GetOlModTypePath(caseID);
                     break;
-                case ResClass.Materials:
+                case ResClass.Material:
                     classNames = rd.GetOlMatTypePath(caseID);
                     break;
                 default:
@@ -186,7 +186,7 @@ namespace BLL
                     // Keeps only the first three folders below ResourcePath by stepping up the
                     // rest. Example: with ResourcePath C:\Res (2 parts) and path
                     // C:\Res\Models\A\B\x.max (6 parts), count is 1, leaving C:\Res\Models\A\B.
-                    int count = fileDir.Split('\\').Length - AppConfig.ResourcePath.Split('\\').Length - 3;
+                    int count = fileDir.Split(Path.DirectorySeparatorChar).Length - AppConfig.ResourcePath.Split(Path.DirectorySeparatorChar).Length - 3;
                     for (int i = 0; i < count; i++)
                     {
                         fileDir = Path.GetDirectoryName(fileDir);

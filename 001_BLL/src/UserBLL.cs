@@ -201,7 +201,7 @@ namespace BLL
             if (Uri.TryCreate(address, UriKind.Absolute, out uri)
                 && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
             {
-                Process.Start(uri.AbsoluteUri);
+                NetHelper.OpenUrl(uri.AbsoluteUri);
             }
         }
 
