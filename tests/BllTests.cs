@@ -5,6 +5,7 @@ using BLL;
 using DAL;
 using Model;
 using Model.EcoEnum;
+using Microsoft.Win32;
 using Tool;
 using Xunit;
 
@@ -128,6 +129,33 @@ namespace SyviTro.Tests
                 Assert.False(user.GetAutoLogin());
                 Assert.Equal(string.Empty, user.GetUserName());
                 Assert.Equal(string.Empty, user.GetUserPWrod());
+            }
+        }
+
+        [Fact]
+        public void MaxAppLib_ReadsNewVersionKeysDirectlyAndOldOnesFromTheirMaxSubkey()
+        {
+            const string root = @"SOFTWARE\Autodesk\3dsMax";
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(root + @"\17.0"))
+            {
+                key.SetValue("InstallDir", "/opt/max2015/");
+            }
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(root + @"\13.0\MAX-1:409"))
+            {
+                key.SetValue("InstallDir", "/opt/max2011/");
+            }
+            try
+            {
+                List<MaxApp> apps = ResFileBLL.GetMaxAppLib();
+                MaxApp max2015 = apps.Single(a => a.Version == 2015), max2011 = apps.Single(a => a.Version == 2011);
+                Assert.Equal(new[] { "3dsmax.exe", "/opt/max2015/", "/opt/max2015/3dsmax.exe", @"/opt/max2015/UI_ln\Icons\ATS\ATSScene.ico" },
+                    new[] { max2015.Name, max2015.DirPath, max2015.Path, max2015.Thumb });
+                Assert.Equal(new[] { "/opt/max2011/3dsmax.exe", @"/opt/max2011/ui\Icons\ATS\ATSScene.ico" }, new[] { max2011.Path, max2011.Thumb });
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(root + @"\17.0");
+                Registry.LocalMachine.DeleteSubKeyTree(root + @"\13.0");
             }
         }
     }

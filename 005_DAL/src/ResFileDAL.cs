@@ -316,7 +316,8 @@ namespace DAL
                     // as parsed; both go to the else branch.
                     if (v > 9)  v += 1998;
                     // From 2012 on, InstallDir is read directly under the version key. Lower
-                    // versions keep it one level deeper, in sub-keys whose names contain "MAX-".
+                    // versions keep it one level deeper, in sub-keys whose names contain "MAX-" (in any case, as
+                    // registry key names are case-insensitive).
                     if (v > 2011)
                     {
                         RegistryKey subHklm = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
@@ -341,7 +342,7 @@ namespace DAL
                         {
                             foreach (string dVer in subHklm.GetSubKeyNames())
                             {
-                                if (dVer.Contains("MAX-"))
+                                if (dVer.IndexOf("MAX-", StringComparison.OrdinalIgnoreCase) >= 0)
                                 {
                                     RegistryKey dynHklm = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
                                     dynHklm = dynHklm.OpenSubKey(string.Format(@"{0}\{1}\{2}", regPath,subVer, dVer));
