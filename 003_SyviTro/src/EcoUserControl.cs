@@ -97,7 +97,7 @@ namespace SyviTro.EcoControlEX
         }
         private void Lab_Register_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.register-site.example/email_register.html");
+            Tool.NetHelper.OpenUrl("http://www.register-site.example/email_register.html");
         }
         /// <summary>
         /// 是否登陆

@@ -71,7 +71,7 @@ namespace SyviTro.EcoControlEX
 
         private void Btn_QQ_Click(object sender, EventArgs e)
         {
-            Process.Start("http://wpa.qq.com/msgrd?v=3&uin=123456789&site=qq&menu=yes");
+            Tool.NetHelper.OpenUrl("http://wpa.qq.com/msgrd?v=3&uin=123456789&site=qq&menu=yes");
         }
 
         private void Btn_Online_MouseClick(object sender, MouseEventArgs e)

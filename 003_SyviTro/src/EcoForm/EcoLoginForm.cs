@@ -135,12 +135,12 @@ namespace SyviTro.EcoForm
 
         private void Lab_Register_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.cloudportal.example/email_register.html");
+            Tool.NetHelper.OpenUrl("http://www.cloudportal.example/email_register.html");
         }
 
         private void Lab_FindPasswd_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.cloudportal.example/findPasswdConfirmEmail.html");
+            Tool.NetHelper.OpenUrl("http://www.cloudportal.example/findPasswdConfirmEmail.html");
         }
 
         /// <summary>

@@ -103,7 +103,7 @@ namespace SyviTro.EcoForm
 
         private void dSkinButton1_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.studio.example/zt/syvitro.html");
+            Tool.NetHelper.OpenUrl("http://www.studio.example/zt/syvitro.html");
         }
 
         private void dSkinPictureBox1_MouseClick(object sender, MouseEventArgs e)

@@ -114,7 +114,7 @@ namespace SyviTro.EcoTemplate
             // A missing folder is ignored silently instead of letting the shell raise an error.
             if (System.IO.Directory.Exists(Data.DirPath))
             {
-                System.Diagnostics.Process.Start(Data.DirPath);
+                Tool.NetHelper.OpenUrl(Data.DirPath);
             }
         }
 

@@ -278,7 +278,7 @@ namespace SyviTro.EcoTemplate
                 Image img = null;
                 if (string.IsNullOrWhiteSpace(thumb))
                 {
-                    img = MaxFileHelper.getMaxPreview(this.Eval("Path").ToString());
+                    img = MaxFileHelper.getMaxPreview(ResPathHelper.ConvertToAbsolutePath(this.Eval("Path").ToString(), Path.Combine(AppConfig.ResourcePath, "Models")));
                 }
                 else
                 {
@@ -424,7 +424,7 @@ namespace SyviTro.EcoTemplate
                 // root. For example, with resource path D:\Res (2 parts) and file
                 // D:\Res\Models\a\b\m.max (6 parts), n = 6 - 2 - 3 = 1, so subfolder becomes
                 // D:\Res\Models\a\b.
-                for (int i = 0, n = Data.Path.Split('\\').Length - AppConfig.ResourcePath.Split('\\').Length - 3; i < n; i++)
+                for (int i = 0, n = Data.Path.Split(Path.DirectorySeparatorChar).Length - AppConfig.ResourcePath.Split(Path.DirectorySeparatorChar).Length - 3; i < n; i++)
                 {
                     subfolder = Path.GetDirectoryName(subfolder);
                 }
@@ -476,7 +476,7 @@ namespace SyviTro.EcoTemplate
         public virtual void DisplayProp()
         {
             string url = string.Format("http://www.modelsite.example/3dmodel/{0}.html", Data.XYID);
-            System.Diagnostics.Process.Start(url);
+            Tool.NetHelper.OpenUrl(url);
         }
         private void FileTemplate_MouseDoubleClick(object sender, DuiMouseEventArgs e)
         {
@@ -488,7 +488,7 @@ namespace SyviTro.EcoTemplate
         {
             if (CheckFilePath())
             {
-                System.Diagnostics.Process.Start(Path.GetDirectoryName(Data.Path));
+                Tool.NetHelper.OpenUrl(Path.GetDirectoryName(Data.Path));
 
             }
         }

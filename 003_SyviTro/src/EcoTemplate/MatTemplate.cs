@@ -99,7 +99,7 @@ namespace SyviTro.EcoTemplate
         public override void DisplayProp()
         {
             var url = string.Format("http://www.materials.example/vray/{0}.html", Data.XYID);
-            System.Diagnostics.Process.Start(url);
+            Tool.NetHelper.OpenUrl(url);
         }
     }
 }
