@@ -3,7 +3,7 @@
 # the last line is "N passed, N failed".
 cd "$(dirname "$0")/.." || exit 2
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
-. stubs/ApiServer/start.sh
+API_PORT=${TEST_API_PORT:-8766} . stubs/ApiServer/start.sh
 xml=$(mktemp)
 mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/SyviTro.Tests.dll -xml "$xml"
 rc=$?
