@@ -1,11 +1,12 @@
 #!/usr/bin/env bash
-# Runs the test assembly under Mono with the web API stand-in (run `dotnet build SyviTro.slnx` first);
-# the last line is "N passed, N failed".
+# Runs the test assembly under Mono (and Xvfb where there is no display) with the web API stand-in
+# (run `dotnet build SyviTro.slnx` first); the last line is "N passed, N failed".
 cd "$(dirname "$0")/.." || exit 2
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 API_PORT=${TEST_API_PORT:-8766} . stubs/ApiServer/start.sh
 xml=$(mktemp)
-mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/SyviTro.Tests.dll -xml "$xml"
+run=; [ -n "${DISPLAY:-}" ] || run="xvfb-run -a"
+$run mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/SyviTro.Tests.dll -xml "$xml"
 rc=$?
 passed=$(grep -o 'passed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' "$xml" | head -1 | tr -dc 0-9)
