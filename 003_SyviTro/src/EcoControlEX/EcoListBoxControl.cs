@@ -517,6 +517,7 @@ namespace SyviTro.EcoControlEX
             }
             else
             {
+                if (!CheckStates.ResPathExists(true)) return;
                 string[] result = ResFileBLL.GetFiles(true);
                 foreach (string path in result)
                 {
@@ -551,6 +552,7 @@ namespace SyviTro.EcoControlEX
             }
             else
             {
+                if (!CheckStates.ResPathExists(true)) return;
                 string[] result = ResFileBLL.GetFilesByDir();
                 foreach (string path in result)
                 {
