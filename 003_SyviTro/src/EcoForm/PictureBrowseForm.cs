@@ -22,7 +22,8 @@ namespace SyviTro.EcoForm
         public Image Image
         {
             get { return Pic_Image.Image; }
-            set { Pic_Image.Image = value; }
+            // Mono的PictureBox按原大显示24位图（BMP预览、RGB的PNG）时什么也不画，故复制为32位图
+            set { Pic_Image.Image = value == null ? null : new Bitmap(value); }
         }
 
         /// <summary>
