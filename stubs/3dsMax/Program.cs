@@ -1,5 +1,6 @@
 // Stand-in for 3ds Max, the host program that cannot be had here. "--install" writes the registry keys
-// the client reads to list installed versions; started plainly it only shows an empty window.
+// the client reads to list installed versions; started plainly it only shows an empty window. Its build output
+// holds a blank UI_ln/Icons/ATS/ATSScene.ico where 3ds Max keeps the scene icon that the version list shows.
 using System;
 using System.IO;
 using System.Windows.Forms;
