@@ -20,6 +20,8 @@ namespace DSkin.Controls
         public bool BitmapCache { get; set; }
         public Image RightBottom { get; set; }
         public Borders Borders { get; } = new Borders();
+        // Not scaled to the font, as DSkinForm.
+        public new AutoScaleMode AutoScaleMode { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {

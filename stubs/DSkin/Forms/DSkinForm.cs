@@ -30,6 +30,9 @@ namespace DSkin.Forms
         public FormSystemButton MaxBox { get; } = new FormSystemButton();
         public FormSystemButton MinBox { get; } = new FormSystemButton();
         public FormSystemButton NormalBox { get; } = new FormSystemButton();
+        // A plain property, so the framework does not scale the window to this machine's font: it keeps the
+        // designer's sizes, as its DirectUI controls (never scaled) do.
+        public new AutoScaleMode AutoScaleMode { get; set; }
         public bool DrawIcon { get; set; }
         public bool ShowShadow { get; set; }
         public bool ShowSystemButtons { get; set; }
