@@ -48,9 +48,9 @@ namespace SyviTro.EcoTemplate
             DialogResult dr = fbd.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                // Only a drive root such as C:\ ends with a backslash in SelectedPath, so roots
-                // are rejected.
-                if (fbd.SelectedPath.EndsWith("\\"))
+                // Only a drive root such as C:\ or / ends with a separator in SelectedPath, so
+                // roots are rejected.
+                if (fbd.SelectedPath.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()))
                 {
                     DSkinMessageBox.Show("请勿将资源库目录设置在硬盘根目录！", "云E库提示");
                     return null;
