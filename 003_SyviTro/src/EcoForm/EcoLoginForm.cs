@@ -219,8 +219,9 @@ namespace SyviTro.EcoForm
                 this.Host_QQLogin.Dispose();
             }
 
-            // The caller reads this result after ShowDialog. Yes only when the static flag is set.
-            if (_Logined)
+            // The caller reads this result after ShowDialog. Yes when signed in (by e-mail) or when
+            // the static flag is set.
+            if (_Logined || Model.UserModel.IsLogin)
             {
                 this.DialogResult = DialogResult.Yes;
             }
