@@ -1,9 +1,10 @@
 #!/usr/bin/env bash
-# Runs the test assembly under Mono (and Xvfb where there is no display) with the web API stand-in
-# (run `dotnet build SyviTro.slnx` first); the last line is "N passed, N failed".
+# Runs the test assembly under Mono (and Xvfb where there is no display) with the web API and browser
+# stand-ins (run `dotnet build SyviTro.slnx` first); the last line is "N passed, N failed".
 cd "$(dirname "$0")/.." || exit 2
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 API_PORT=${TEST_API_PORT:-8766} . stubs/ApiServer/start.sh
+export PATH="$PWD/stubs/bin:$PATH"
 xml=$(mktemp)
 run=; [ -n "${DISPLAY:-}" ] || run="xvfb-run -a"
 $run mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/SyviTro.Tests.dll -xml "$xml"
