@@ -24,7 +24,8 @@ namespace SyviTro.Tests
         }
 
         /// <summary>
-        /// The addresses that the browser stand-in is asked to open while the clicks run, in order.
+        /// The addresses that the browser stand-in is asked to open while the clicks run, sorted (each opens in a
+        /// process of its own).
         /// </summary>
         private static string[] Opened(int count, Action clicks)
         {
@@ -53,9 +54,13 @@ namespace SyviTro.Tests
 
             Control menu = popup.Controls.Find("dSkinBaseControl2", true).Single();
             Assert.Equal(new[] { "accountedit", "member", "recharge" }.Select(p => "http://www.portal.example/uzone/" + p + ".html"),
-                Opened(3, () => { Raise(menu, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 100, 17, 0));
-                    Raise(menu, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 100, 52, 0));
-                    Raise(menu, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 100, 87, 0)); }));
+                Opened(3, () =>
+                {
+                    foreach (int y in new[] { 17, 52, 87 })
+                    {
+                        Raise(menu, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 100, y, 0));
+                    }
+                }));
 
             Raise(popup, "OnDeactivate", EventArgs.Empty);
             Assert.True(popup.IsDisposed);
