@@ -273,7 +273,9 @@ namespace SyviTro.EcoTemplate
             // The thumbnail is read on the UI thread, then loaded off it. An empty thumb falls
             // back to the preview stored in the model file.
             string thumb = this.Eval("Thumb").ToString();
-            ThreadPool.QueueUserWorkItem(s =>
+            // A thread of its own: under Mono a web request waits on pool threads, so a page of
+            // tiles each holding one while it waits would starve the pool for half a minute.
+            new Thread(() =>
             {
                 Image img = null;
                 if (string.IsNullOrWhiteSpace(thumb))
@@ -289,7 +291,7 @@ namespace SyviTro.EcoTemplate
                 {
                     this.Pic_Image.Image = img;
                 }));
-            });
+            }) { IsBackground = true }.Start();
 
             // The handler is attached after the initial display, so only later changes update the
             // card.
