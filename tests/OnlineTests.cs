@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BLL;
+using DSkin.Controls;
+using DSkin.DirectUI;
+using Model;
+using Model.EcoEnum;
+using SyviTro.EcoControlEX;
+using SyviTro.EcoTemplate;
+using Tool;
+using Xunit;
+
+namespace SyviTro.Tests
+{
+    /// <summary>
+    /// Online tiles against the web API stand-in, shown in a window as in the main window (needs a display).
+    /// </summary>
+    public class OnlineTests
+    {
+        // 等到条件成立；其间处理消息，缩略图经Invoke回到界面线程
+        private static void Wait(Func<bool> done)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.Elapsed.TotalSeconds < 30)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void Download_TwoFreeTiles_EachUnpackedAndRecordedUnderItsCaseIdsClassWithThumbnail()
+        {
+            using (new TempLibrary())
+            using (EcoListBoxControl list = new EcoListBoxControl())
+            using (Form form = new Form())
+            {
+                form.Controls.Add(list);
+                form.Show();
+                ResTypeBLL.CreateGroup(ResClass.Model, ResTypeBLL.GetOlGroup(ResClass.Model));
+                UserBLL user = new UserBLL();
+                Assert.True(user.UserLogin("demo@modelhub.example", "demo123"));
+                int pages;
+                list.DataBinding(ResFileBLL.GetData(ResStatus.Oline, ResClass.Model, out pages, 1, 12));
+                DSkinListBox tiles = (DSkinListBox)list.Controls.Find("ecoListBox1", true).Single();
+                FieldInfo image = typeof(FileTemplate).GetField("Pic_Image", BindingFlags.NonPublic | BindingFlags.Instance);
+                MethodInfo download = typeof(FileTemplate).GetMethod("DownloadFile", BindingFlags.NonPublic | BindingFlags.Instance);
+                FileTemplate[] sofas = tiles.Items.Cast<FileTemplate>().Where(t => t.Data.XYID == 1101 || t.Data.XYID == 1102).ToArray();
+                foreach (FileTemplate tile in sofas)
+                {
+                    Wait(() => ((DuiPictureBox)image.GetValue(tile)).Image != null);
+                    download.Invoke(tile, null);
+                    Wait(() => ResDownloadStates.ModDowned.Contains(tile.Data));
+                    Assert.True(tile.Data.IsDownloaded);
+                }
+                user.QuitLogin();
+
+                EcoClassNode furniture = ResTypeBLL.GetGroup(ResStatus.Local, ResClass.Model).Single(n => n.GroupName == "家具");
+                EcoClassNode sofa = ResTypeBLL.GetGroup(ResStatus.Local, ResClass.Model).Single(n => n.GroupID == furniture.ID);
+                Assert.Equal("沙发", sofa.ClassName);
+                OlMaxFile[] local = ResFileBLL.GetData(ResStatus.Local, ResClass.Model, out pages, 1, sofa.ID).Cast<OlMaxFile>().ToArray();
+                Assert.Equal(new[] { 1101, 1102 }, local.Select(f => f.XYID));
+                Assert.All(local, f =>
+                {
+                    string file = ResPathHelper.ConvertToAbsolutePath(f.Path, Path.Combine(AppConfig.ResourcePath, "Models"));
+                    Assert.Equal(f.Name + ".max", Path.GetFileName(file));
+                    Assert.True(File.Exists(file));
+                    Assert.Equal(2014, f.Version);
+                    Assert.True(File.Exists(ResPathHelper.ConvertToAbsolutePath(f.Thumb, Path.Combine(AppConfig.ResourcePath, "Thumbnail"))));
+                });
+                Assert.Equal(new[] { "单人沙发1号", "单人沙发2号" }, local.Select(f => f.Name));
+            }
+        }
+    }
+}
