@@ -77,5 +77,36 @@ namespace SyviTro.Tests
                 Assert.Equal(new[] { "单人沙发1号", "单人沙发2号" }, local.Select(f => f.Name));
             }
         }
+
+        [Fact]
+        public void OnlineTile_ShowsItsThumbnailWindowAndOpensItsPage()
+        {
+            string log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
+            using (new TempLibrary())
+            using (EcoListBoxControl list = new EcoListBoxControl())
+            using (Form form = new Form())
+            {
+                form.Controls.Add(list);
+                form.Show();
+                int pages;
+                list.RClass = ResClass.Material;
+                list.DataBinding(ResFileBLL.GetData(ResStatus.Oline, ResClass.Material, out pages, 1, 51));
+                FileTemplate oak = ((DSkinListBox)list.Controls.Find("ecoListBox1", true).Single()).Items.Cast<FileTemplate>().First();
+                FieldInfo image = typeof(FileTemplate).GetField("Pic_Image", BindingFlags.NonPublic | BindingFlags.Instance);
+                Wait(() => ((DuiPictureBox)image.GetValue(oak)).Image != null);
+
+                oak.DisplayThumb();
+                SyviTro.EcoForm.PictureBrowseForm thumb = Application.OpenForms.OfType<SyviTro.EcoForm.PictureBrowseForm>().Single();
+                Assert.True(thumb.Visible);
+                Assert.Equal(((DuiPictureBox)image.GetValue(oak)).Image.Size, thumb.Image.Size);
+                thumb.Close();
+
+                oak.DisplayProp();
+                Wait(() => File.ReadAllText(log).Length > 0);
+                Assert.Equal("http://www.materials.example/vray/2001.html", File.ReadAllText(log).Trim());
+            }
+            File.Delete(log);
+        }
     }
 }
