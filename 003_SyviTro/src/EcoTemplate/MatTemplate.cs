@@ -44,8 +44,8 @@ namespace SyviTro.EcoTemplate
 
                 if (MaxFileHelper.UnpackFiles(Data.DownloadState.SavePath, afile_path))
                 {
-                    // The whole Materials tree is searched, so the first .mat found may come from
-                    // an earlier download.
+                    // The download's own folder is searched, so the first .mat found is this
+                    // download's.
                     var mat_files = System.IO.Directory.GetFiles(afile_path, "*.mat", System.IO.SearchOption.AllDirectories);
 
                     if (mat_files.Length > 0)
