@@ -46,7 +46,7 @@ namespace SyviTro.Tests
         [Fact]
         public void Delete_WithData_RemovesRecordsAndDownloadedFolders()
         {
-            using (new TempLibrary())
+            using (TempLibrary lib = new TempLibrary())
             {
                 SeedOnlineGroups();
                 int chairs = ResTypeBLL.CreateGroup(ResClass.Model, "101005");
@@ -56,10 +56,16 @@ namespace SyviTro.Tests
                 Directory.CreateDirectory(package);
                 File.WriteAllText(Path.Combine(package, "chair.max"), "max");
                 ResFileBLL.AddFile(ResClass.Model, new OlMaxFile { Name = "椅子", Path = Path.Combine(package, "chair.max"), ClassID = chairs, Type = 2 });
+                // 从资源目录外添加的文件：它的文件夹不删
+                string deep = Path.Combine(lib.Dir, "deep", "a", "b", "c", "d");
+                Directory.CreateDirectory(deep);
+                File.WriteAllText(Path.Combine(deep, "Deep1.max"), "max");
+                ResFileBLL.AddFile(ResClass.Model, new MaxFile { Name = "Deep1", Path = Path.Combine(deep, "Deep1.max"), ClassID = chairs, Type = 1 });
 
                 ResTypeBLL.Delete(ResClass.Model, root, true);
 
                 Assert.False(Directory.Exists(package));
+                Assert.True(File.Exists(Path.Combine(deep, "Deep1.max")));
                 Assert.DoesNotContain(ResTypeBLL.GetGroup(ResStatus.Local, ResClass.Model), n => n.ID == root || n.ID == chairs);
                 Assert.Empty(ResFileBLL.SearchFile(ResStatus.Local, ResClass.Model, ""));
             }

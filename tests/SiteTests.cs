@@ -32,7 +32,9 @@ namespace SyviTro.Tests
             Assert.Equal(200, UserModel.Point);
             Assert.Equal(2, UserModel.VipLevel);
             Assert.True(UserModel.IsVIP);
+            UserModel.Point = 0;
             Assert.True(user.RefreshUserPoint());
+            Assert.Equal(200, UserModel.Point);
             Assert.Equal(50, UserModel.DownlodaNumber);
             Assert.Equal(3, UserModel.DownlodaCount);
             user.QuitLogin();

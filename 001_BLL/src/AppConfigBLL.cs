@@ -224,8 +224,11 @@ namespace BLL
 
                 System.Windows.Forms.MessageBox.Show(mss, "云E库检查更新");
                 System.Diagnostics.Process.Start(upFile);
-                // Exits so the updater can replace the running program's files.
+                // Exits so the updater can replace the running program's files. Application.Exit
+                // closes the forms; the process is then ended, as under Mono Application.Exit
+                // called from a dialog leaves the main message loop running.
                 System.Windows.Forms.Application.Exit();
+                System.Environment.Exit(0);
             }
             else
             {

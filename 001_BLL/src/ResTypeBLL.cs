@@ -183,9 +183,10 @@ namespace BLL
                 foreach (OlMaxFile item in list)
                 {
                     string fileDir = ResPathHelper.ConvertToAbsolutePath(item.Path, Path.Combine(AppConfig.ResourcePath, EcoEnum.GetResTableName(rClass)));
-                    // Keeps only the first three folders below ResourcePath by stepping up the
-                    // rest. Example: with ResourcePath C:\Res (2 parts) and path
+                    // A file added from outside ResourcePath keeps its folder. One under it keeps
+                    // only the first three folders below ResourcePath by stepping up the rest. Example: with ResourcePath C:\Res (2 parts) and path
                     // C:\Res\Models\A\B\x.max (6 parts), count is 1, leaving C:\Res\Models\A\B.
+                    if (!fileDir.ConvertToRelativePath(AppConfig.ResourcePath).StartsWith(".")) continue;
                     int count = fileDir.Split(Path.DirectorySeparatorChar).Length - AppConfig.ResourcePath.Split(Path.DirectorySeparatorChar).Length - 3;
                     for (int i = 0; i < count; i++)
                     {

@@ -125,9 +125,7 @@ namespace DAL
             if (jobject.Value<int>("status") == 1)
             {
                 JObject data = jobject.Value<JObject>("data");
-                // HasValues is false for a plain number token, so a scalar point does not update
-                // Point here.
-                if (data.GetValue("point").HasValues)
+                if (data.GetValue("point") != null)
                 {
                     UserModel.Point = data.Value<int>("point");
                 }

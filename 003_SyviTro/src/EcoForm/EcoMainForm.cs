@@ -56,10 +56,22 @@ namespace SyviTro.EcoForm
         {
             base.OnClosing(e);
             // Cancelling every close keeps the form and its controls alive so the tray icon can
-            // show it again; the only way out is the tray Exit item, which disposes the form
-            // instead of closing it.
+            // show it again; the ways out are the tray Exit item, which disposes the form
+            // instead of closing it, and Application.Exit (see OnFormClosing).
             e.Cancel = true;
             this.Hide();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            // Application.Exit (after starting the updater) is not cancelled; the tray icon is
+            // disposed here, as OnClosed is not raised on that path under Mono.
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+            {
+                e.Cancel = false;
+                this.notifyIcon1.Dispose();
+            }
         }
 
         protected override void OnClosed(EventArgs e)
@@ -165,8 +177,10 @@ namespace SyviTro.EcoForm
         }
         private void Meu_Exit_Click(object sender, EventArgs e)
         {
-            // Disposing directly skips OnClosing, whose cancel would otherwise block shutdown;
-            // ExitThread then ends the message loop even though the form was never closed.
+            // Disposing directly skips OnClosing, whose cancel would otherwise block shutdown, and
+            // OnClosed, so the tray icon is disposed first; ExitThread then ends the message loop
+            // even though the form was never closed.
+            this.notifyIcon1.Dispose();
             this.Dispose(true);
             Application.ExitThread();
         }

@@ -417,9 +417,9 @@ namespace SyviTro.EcoTemplate
         public void Delete()
         {
             // The record is removed before the files. CheckFilePath(false) never prompts, so no
-            // dialog appears during delete.
+            // dialog appears during delete. Only a file under the resource path has its folder deleted.
             ResFileBLL.DeleteFile(RClass, Data.ID, false);
-            if (CheckFilePath(false))
+            if (CheckFilePath(false) && Data.Path.ConvertToRelativePath(AppConfig.ResourcePath).StartsWith("."))
             {
                 string subfolder = Data.Path;
                 // n is the number of extra folder levels between the model file and the resource

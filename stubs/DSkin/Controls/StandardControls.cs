@@ -181,6 +181,16 @@ namespace DSkin.Controls
         }
 
         public Color TransparencyKey { get; set; }
+
+        // A host that is shown covers what it is shown over.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible)
+            {
+                BringToFront();
+            }
+            base.OnVisibleChanged(e);
+        }
     }
 
     public class BlendColor
