@@ -33,7 +33,10 @@ namespace Tool
             using (RootStorage root = RootStorage.OpenRead(file))
             {
                 CfbStream s;
-                if (!root.TryOpenStream(name, out s)) return null;
+                if (!root.TryOpenStream(name, out s))
+                {
+                    return null;
+                }
                 using (s)
                 {
                     MemoryStream ms = new MemoryStream();
@@ -49,8 +52,9 @@ namespace Tool
         private static Dictionary<int, int> ReadProperties(byte[] data)
         {
             int set = BitConverter.ToInt32(data, 44);
+            int count = BitConverter.ToInt32(data, set + 4);
             Dictionary<int, int> props = new Dictionary<int, int>();
-            for (int i = 0, n = BitConverter.ToInt32(data, set + 4); i < n; i++)
+            for (int i = 0; i < count; i++)
             {
                 props[BitConverter.ToInt32(data, set + 8 + i * 8)] = set + BitConverter.ToInt32(data, set + 12 + i * 8);
             }
@@ -65,15 +69,30 @@ namespace Tool
             if ((type & 0x1000) != 0)
             {
                 int n = BitConverter.ToInt32(data, p);
-                for (p += 4; n-- > 0;) p = ReadStrings(data, p, type & 0xFFF, enc, list);
+                p += 4;
+                for (int i = 0; i < n; i++)
+                {
+                    p = ReadStrings(data, p, type & 0xFFF, enc, list);
+                }
                 return p;
             }
-            if (type == 0x0C) return ReadStrings(data, p + 4, BitConverter.ToUInt16(data, p), enc, list);    // VT_VARIANT
-            if (type != 0x1E && type != 0x1F) return p + (type == 5 || type == 20 || type == 21 || type == 64 ? 8 : 4);
+            // VT_VARIANT
+            if (type == 0x0C)
+            {
+                return ReadStrings(data, p + 4, BitConverter.ToUInt16(data, p), enc, list);
+            }
+            if (type != 0x1E && type != 0x1F)
+            {
+                return p + (type == 5 || type == 20 || type == 21 || type == 64 ? 8 : 4);
+            }
             // VT_LPSTR按属性集代码页，VT_LPWSTR为UTF-16（长度按字符计）；之后的补齐0跳过
             int size = BitConverter.ToInt32(data, p) * (type == 0x1F ? 2 : 1);
             list.Add((type == 0x1F ? Encoding.Unicode : enc).GetString(data, p + 4, size).TrimEnd('\0'));
-            for (p += 4 + size; p % 4 != 0 && p < data.Length && data[p] == 0; p++) ;
+            p += 4 + size;
+            while (p % 4 != 0 && p < data.Length && data[p] == 0)
+            {
+                p++;
+            }
             return p;
         }
 
@@ -83,20 +102,28 @@ namespace Tool
         public static List<string> GetMaxFileInfo(string file)
         {
             byte[] data = ReadStream(file, "\u0005DocumentSummaryInformation");
-            if (data == null) return null;
+            if (data == null)
+            {
+                return null;
+            }
             Dictionary<int, int> props = ReadProperties(data);
             Encoding enc = props.ContainsKey(1) ? Encoding.GetEncoding(BitConverter.ToUInt16(data, props[1] + 4)) : Encoding.Default;
             List<string> strings = new List<string>();
             foreach (KeyValuePair<int, int> prop in props)
             {
-                if (prop.Key > 1) ReadStrings(data, prop.Value + 4, BitConverter.ToUInt16(data, prop.Value), enc, strings);
+                if (prop.Key > 1)
+                {
+                    ReadStrings(data, prop.Value + 4, BitConverter.ToUInt16(data, prop.Value), enc, strings);
+                }
             }
             Dictionary<string, string> values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             foreach (string s in strings.Where(s => s.Contains(":")))
             {
                 values[s.Substring(0, s.IndexOf(':')).Trim()] = s.Substring(s.IndexOf(':') + 1).Trim();
             }
-            string ver, verts, faces;
+            string ver;
+            string verts;
+            string faces;
             values.TryGetValue("3ds Max Version", out ver);
             values.TryGetValue("Vertices", out verts);
             values.TryGetValue("Faces", out faces);
@@ -118,11 +145,20 @@ namespace Tool
             {
                 byte[] data = File.Exists(file) ? ReadStream(file, "\u0005SummaryInformation") : null;
                 int p;
-                if (data == null || !ReadProperties(data).TryGetValue(0x11, out p) || BitConverter.ToInt32(data, p) != 0x47) return null;
+                if (data == null || !ReadProperties(data).TryGetValue(0x11, out p) || BitConverter.ToInt32(data, p) != 0x47)
+                {
+                    return null;
+                }
                 // VT_CF：大小、格式-1（Windows剪贴板格式）、CF_DIB(8)，之后为DIB
-                if (BitConverter.ToInt32(data, p + 8) != -1 || BitConverter.ToInt32(data, p + 12) != 8) return null;
-                int dib = p + 16, len = BitConverter.ToInt32(data, p + 4) - 8;
-                int header = BitConverter.ToInt32(data, dib), bits = BitConverter.ToUInt16(data, dib + 14), used = BitConverter.ToInt32(data, dib + 32);
+                if (BitConverter.ToInt32(data, p + 8) != -1 || BitConverter.ToInt32(data, p + 12) != 8)
+                {
+                    return null;
+                }
+                int dib = p + 16;
+                int len = BitConverter.ToInt32(data, p + 4) - 8;
+                int header = BitConverter.ToInt32(data, dib);
+                int bits = BitConverter.ToUInt16(data, dib + 14);
+                int used = BitConverter.ToInt32(data, dib + 32);
                 int palette = (used != 0 ? used : bits <= 8 ? 1 << bits : 0) * 4 + (header == 40 && BitConverter.ToInt32(data, dib + 16) == 3 ? 12 : 0);
                 // 加上BITMAPFILEHEADER成为BMP文件
                 MemoryStream bmp = new MemoryStream();
@@ -179,7 +215,10 @@ namespace Tool
         /// </summary>
         public static string SaveImage(Image image)
         {
-            if (image == null) return null;
+            if (image == null)
+            {
+                return null;
+            }
             string file = Path.Combine(Directory.CreateDirectory(Path.Combine(AppConfig.ResourcePath, "Thumbnail")).FullName, Guid.NewGuid().ToString("N") + ".png");
             image.Save(file, ImageFormat.Png);
             return file;

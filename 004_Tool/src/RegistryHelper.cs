@@ -4,7 +4,7 @@ namespace Tool
 {
     public enum WRegisterRootKeyType
     {
-        HKEY_CURRENT_USER, HKEY_LOCAL_MACHINE
+        HKEY_CURRENT_USER
     }
 
     /// <summary>
@@ -12,17 +12,12 @@ namespace Tool
     /// </summary>
     public class RegistryHelper
     {
-        private static RegistryKey GetRoot(WRegisterRootKeyType root)
-        {
-            return root == WRegisterRootKeyType.HKEY_LOCAL_MACHINE ? Registry.LocalMachine : Registry.CurrentUser;
-        }
-
         /// <summary>
         /// 读取键值，键或值不存在时返回null
         /// </summary>
         public static string GetRegistryValue(WRegisterRootKeyType root, string subKey, string name)
         {
-            using (RegistryKey key = GetRoot(root).OpenSubKey(subKey))
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(subKey))
             {
                 object value = key == null ? null : key.GetValue(name);
                 return value == null ? null : value.ToString();
@@ -34,7 +29,7 @@ namespace Tool
         /// </summary>
         public static void CreateRegistryKey(WRegisterRootKeyType root, string subKey, string name, string value)
         {
-            using (RegistryKey key = GetRoot(root).CreateSubKey(subKey))
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(subKey))
             {
                 key.SetValue(name, value);
             }

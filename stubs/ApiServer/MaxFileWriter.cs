@@ -21,11 +21,6 @@ public static class MaxFileWriter
                 byte[] b = PropertySet(parts);
                 s.Write(b, 0, b.Length);
             }
-            using (CfbStream s = root.CreateStream("Scene"))
-            {
-                byte[] b = Encoding.ASCII.GetBytes(string.Join("\n", parts));
-                s.Write(b, 0, b.Length);
-            }
         }
     }
 
