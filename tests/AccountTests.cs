@@ -51,6 +51,8 @@ namespace SyviTro.Tests
             popup.Show();
             Assert.Equal(50, popup.Limit);
             Assert.Equal(3, popup.Count);
+            UserModel.DownlodaCount = 4;
+            Assert.Equal(4, popup.Count);
 
             Control menu = popup.Controls.Find("dSkinBaseControl2", true).Single();
             Assert.Equal(new[] { "accountedit", "member", "recharge" }.Select(p => "http://www.portal.example/uzone/" + p + ".html"),

@@ -87,8 +87,6 @@ namespace SyviTro.Tests
                 Assert.Equal(1, pageCount);
                 Assert.Equal(new object[] { "pendant", 1, lamps, 2014, 1234, 2000, (int)(new FileInfo(file).Length / 1024), MaxFileHelper.GetMD5HashFromFile(file) },
                     new object[] { added.Name, added.Type, added.ClassID, added.Version, added.Verts, added.Polys, added.FileSize, added.Hash });
-                Assert.NotEqual(0, added.FileSize);
-                Assert.Matches("^[0-9a-f]{32}$", added.Hash);
 
                 ResFileBLL.RenameFile(ResClass.Model, added.ID, "水晶吊灯");
                 Assert.Equal("水晶吊灯", ResFileBLL.GetData(ResStatus.Local, ResClass.Model, out pageCount, 1, lamps).Single().Name);

@@ -11,7 +11,7 @@ namespace SyviTro.Tests
     public class DalTests
     {
         [Fact]
-        public void CreateAllTable_MakesEveryTableAndTheDeleteTriggers()
+        public void CreateAllTable_MakesEveryTable_CreateTableMakesOneMore()
         {
             using (new TempLibrary(false))
             {

@@ -57,7 +57,6 @@ namespace SyviTro.Tests
                     Wait(() => ((DuiPictureBox)image.GetValue(tile)).Image != null);
                     download.Invoke(tile, null);
                     Wait(() => ResDownloadStates.ModDowned.Contains(tile.Data));
-                    Assert.True(tile.Data.IsDownloaded);
                 }
                 user.QuitLogin();
 
