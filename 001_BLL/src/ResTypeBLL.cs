@@ -184,8 +184,9 @@ namespace BLL
                 {
                     string fileDir = ResPathHelper.ConvertToAbsolutePath(item.Path, Path.Combine(AppConfig.ResourcePath, EcoEnum.GetResTableName(rClass)));
                     // A file added from outside ResourcePath keeps its folder. One under it keeps
-                    // only the first three folders below ResourcePath by stepping up the rest. Example: with ResourcePath C:\Res (2 parts) and path
-                    // C:\Res\Models\A\B\x.max (6 parts), count is 1, leaving C:\Res\Models\A\B.
+                    // only the first three folders below ResourcePath by stepping up the rest.
+                    // Example: with ResourcePath C:\Res (2 parts) and path C:\Res\Models\A\B\x.max
+                    // (6 parts), count is 1, leaving C:\Res\Models\A\B.
                     if (!fileDir.ConvertToRelativePath(AppConfig.ResourcePath).StartsWith(".")) continue;
                     int count = fileDir.Split(Path.DirectorySeparatorChar).Length - AppConfig.ResourcePath.Split(Path.DirectorySeparatorChar).Length - 3;
                     for (int i = 0; i < count; i++)

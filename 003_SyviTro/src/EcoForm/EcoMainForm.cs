@@ -26,6 +26,9 @@ namespace SyviTro.EcoForm
         public EcoMainForm()
         {
             InitializeComponent();
+            // Under Mono, NotifyIcon(IContainer) does not add the icon to the container; added
+            // here, the tray icon is disposed with the form on every way out.
+            this.components.Add(this.notifyIcon1);
         }
 
         protected override void OnLoad(EventArgs e)
@@ -65,12 +68,10 @@ namespace SyviTro.EcoForm
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
-            // Application.Exit (after starting the updater) is not cancelled; the tray icon is
-            // disposed here, as OnClosed is not raised on that path under Mono.
+            // Application.Exit (after starting the updater) is not cancelled.
             if (e.CloseReason == CloseReason.ApplicationExitCall)
             {
                 e.Cancel = false;
-                this.notifyIcon1.Dispose();
             }
         }
 
@@ -177,10 +178,8 @@ namespace SyviTro.EcoForm
         }
         private void Meu_Exit_Click(object sender, EventArgs e)
         {
-            // Disposing directly skips OnClosing, whose cancel would otherwise block shutdown, and
-            // OnClosed, so the tray icon is disposed first; ExitThread then ends the message loop
-            // even though the form was never closed.
-            this.notifyIcon1.Dispose();
+            // Disposing directly skips OnClosing, whose cancel would otherwise block shutdown;
+            // ExitThread then ends the message loop even though the form was never closed.
             this.Dispose(true);
             Application.ExitThread();
         }
