@@ -49,8 +49,8 @@ namespace SyviTro.Tests
             UserModel.DownlodaNumber = UserModel.DownlodaCount = -1;
             EcoUserInfoForm popup = new EcoUserInfoForm();
             popup.Show();
-            Assert.Equal(50, popup.Limit);
-            Assert.Equal(3, popup.Count);
+            Assert.Equal(47, popup.Limit);
+            Assert.Equal(50, popup.Count);
             UserModel.DownlodaCount = 4;
             Assert.Equal(4, popup.Count);
 

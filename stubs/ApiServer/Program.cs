@@ -53,8 +53,9 @@ Api("GetLogin", v =>
 Api("GetUser", v => Signed(v("dmax_code")) is not { } u ? Fail("请先登录") : new { status = 1, info = "ok", data = new {
     u.user_id, u.nickname, u.point, figureurl = Files + "avatar/" + u.user_id + ".png", is_vip = u.vip > 0 ? 1 : 0,
     is_second_vip = u.vip > 1 ? u.vip : 0, my_download = new object[0], my_favorite = new object[0] } });
-Api("GetUserMyPoint", v => Signed(v("dmax_code")) is not { } u ? Fail("请先登录")
-    : new { status = 1, info = "ok", data = new { u.point, true_num = u.free_used, ok_download_num = u.free_limit } });
+// The client shows ok_download_num under 剩余 (remaining today) and true_num under 上限 (the limit).
+Api("GetUserMyPoint", v => Signed(v("dmax_code")) is not { } u ? Fail("请先登录") : new { status = 1, info = "ok",
+    data = new { u.point, true_num = u.free_limit, ok_download_num = Math.Max(0, u.free_limit - u.free_used) } });
 Api("GetTypeList", v =>
 {
     string mt = v("model_type");
