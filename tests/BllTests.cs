@@ -61,11 +61,17 @@ namespace SyviTro.Tests
                 Directory.CreateDirectory(deep);
                 File.WriteAllText(Path.Combine(deep, "Deep1.max"), "max");
                 ResFileBLL.AddFile(ResClass.Model, new MaxFile { Name = "Deep1", Path = Path.Combine(deep, "Deep1.max"), ClassID = chairs, Type = 1 });
+                // 资源目录内自己添加的文件（Type 1，不是下载的）：它的文件夹也不删
+                string own = Path.Combine(AppConfig.ResourcePath, "Models", "mine", "own");
+                Directory.CreateDirectory(own);
+                File.WriteAllText(Path.Combine(own, "own.max"), "max");
+                ResFileBLL.AddFile(ResClass.Model, new MaxFile { Name = "own", Path = Path.Combine(own, "own.max"), ClassID = chairs, Type = 1 });
 
                 ResTypeBLL.Delete(ResClass.Model, root, true);
 
                 Assert.False(Directory.Exists(package));
                 Assert.True(File.Exists(Path.Combine(deep, "Deep1.max")));
+                Assert.True(File.Exists(Path.Combine(own, "own.max")));
                 Assert.DoesNotContain(ResTypeBLL.GetGroup(ResStatus.Local, ResClass.Model), n => n.ID == root || n.ID == chairs);
                 Assert.Empty(ResFileBLL.SearchFile(ResStatus.Local, ResClass.Model, ""));
             }

@@ -74,6 +74,9 @@ namespace SyviTro.Tests
             var second = new ResFileDAL().GetOnlineData(out pages, 2, 60, ResClass.Model, 12);
             Assert.Equal(5, second.Count);
             Assert.Empty(first.Select(f => f.XYID).Intersect(second.Select(f => f.XYID)));
+            // 吊灯 has no ordinary models: the site answers an empty first page
+            Assert.Empty(new ResFileDAL().GetOnlineData(out pages, 1, 60, ResClass.PTModel, 21));
+            Assert.Equal(0, pages);
 
             var materials = new ResFileDAL().GetOnlineData(out pages, 1, 60, ResClass.Material, 51);
             Assert.Equal(new[] { "橡木地板", "胡桃木" }, materials.Select(f => f.Name).ToArray());

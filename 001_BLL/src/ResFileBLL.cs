@@ -42,10 +42,30 @@ namespace BLL
             folder.Description = "请选择文件夹，程序会搜索文件夹下所有的“.max”文件并添加到当前分类。";
             if (folder.ShowDialog() == DialogResult.OK)
             {
-                string[] files = Directory.GetFiles(folder.SelectedPath, "*.max", SearchOption.AllDirectories);
+                string[] files = GetMaxFiles(folder.SelectedPath).ToArray();
                 return files;
             }
             return new string[0];
+        }
+
+        /// <summary>
+        /// 文件夹及其子文件夹下所有的“.max”文件；无权读取的文件夹（如磁盘根目录下的系统文件夹）跳过
+        /// </summary>
+        private static List<string> GetMaxFiles(string dir)
+        {
+            List<string> files = new List<string>();
+            try
+            {
+                files.AddRange(Directory.GetFiles(dir, "*.max"));
+                foreach (string sub in Directory.GetDirectories(dir))
+                {
+                    files.AddRange(GetMaxFiles(sub));
+                }
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
+            return files;
         }
 
         /// <summary>

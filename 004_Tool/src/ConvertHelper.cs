@@ -122,7 +122,8 @@ namespace Tool
             hex = hex.Replace(" ", "");
             if (hex.Length % 2 != 0)
             {
-                hex += "20";//空格
+                // The lone last digit becomes a byte of its own: "4A4" gives 4A 04.
+                hex = hex.Insert(hex.Length - 1, "0");
             }
             // 需要将 hex 转换成 byte 数组。 
             byte[] bytes = new byte[hex.Length / 2];

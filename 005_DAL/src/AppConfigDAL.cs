@@ -198,7 +198,8 @@ namespace DAL
             SQLiteHelper sh = new SQLiteHelper();
             sh.strConn = "Data Source=" + dataPath;
             DataTable dt = sh.ExecuteReader(strSql, new SQLiteParameter[] { new SQLiteParameter("@name", name) });
-            return dt.Rows[0]["Value"].ToString();
+            // An option not stored yet reads as an empty string.
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Value"].ToString() : string.Empty;
         }
         #endregion
 

@@ -60,10 +60,9 @@ namespace DAL
                 sql += "@keyword)";
                 paras.Add(new SQLiteParameter("@keyword", mf.Keyword));
             }
-            // The new row ID comes back in the same batch on the same connection. With INSERT OR
-            // IGNORE, a skipped row inserts nothing, so last_insert_rowid does not refer to a new
-            // row.
-            sql += ";SELECT last_insert_rowid() newid";
+            // The ID comes back in the same batch on the same connection. With INSERT OR IGNORE, a
+            // skipped row inserts nothing, so the ID is that of the row holding the same path or hash.
+            sql += ";SELECT ID FROM Models WHERE Path = @path" + (mf.Hash == null ? "" : " OR Hash = @hash");
             SQLiteHelper helper = new SQLiteHelper();
             helper.strConn = string.Format("Data Source={0}", DBPath);
             mf.ID = int.Parse(helper.ExecuteScalar(sql, paras.ToArray()).ToString());
@@ -105,7 +104,8 @@ namespace DAL
                 paras.Add(new SQLiteParameter("@keyword", mf.Keyword));
             }
 
-            sql += ";SELECT last_insert_rowid() newid";
+            // As in AddModel, a skipped row gives the ID of the row holding the same path or hash.
+            sql += ";SELECT ID FROM Materials WHERE Path = @path" + (mf.Hash == null ? "" : " OR Hash = @hash");
             SQLiteHelper helper = new SQLiteHelper();
             helper.strConn = string.Format("Data Source={0}", DBPath);
             mf.ID = int.Parse(helper.ExecuteScalar(sql, paras.ToArray()).ToString());
@@ -258,7 +258,7 @@ namespace DAL
         {
             SQLiteHelper helper = new SQLiteHelper();
             helper.strConn = string.Format("Data Source={0}", DBPath);
-            string sql = string.Format("SELECT * FROM {0} WHERE ClassID IN (SELECT ID FROM {1} WHERE GroupID = {2}) OR ClassID = {2} AND Type = 2;", EcoEnum.EcoEnum.GetResTableName(rclass), EcoEnum.EcoEnum.GetLcClassTableName(rclass), classID);
+            string sql = string.Format("SELECT * FROM {0} WHERE (ClassID IN (SELECT ID FROM {1} WHERE GroupID = {2}) OR ClassID = {2}) AND Type = 2;", EcoEnum.EcoEnum.GetResTableName(rclass), EcoEnum.EcoEnum.GetLcClassTableName(rclass), classID);
             return helper.ExecuteReader(sql).convertToList<OlMaxFile>();
         }
 
@@ -333,6 +333,7 @@ namespace DAL
                         app.Thumb = string.Format(@"{0}{1}", app.DirPath, @"UI_ln\Icons\ATS\ATSScene.ico");
                         app.Version = (int)v;
                         list.Add(app);
+                        subHklm.Close();
                     }
                     else
                     {
@@ -353,12 +354,15 @@ namespace DAL
                                     app.Thumb = string.Format(@"{0}{1}", app.DirPath,@"ui\Icons\ATS\ATSScene.ico");
                                     app.Version = (int)v;
                                     list.Add(app);
+                                    dynHklm.Close();
                                 }
                             }
                         }
+                        if (subHklm != null) subHklm.Close();
                     }
                 }
             }
+            if (hklm != null) hklm.Close();
             return list;
         }
 
@@ -499,9 +503,9 @@ namespace DAL
             if (json.Value<int>("status") == 1)
             {
                 var jsonData = json.Value<JArray>("data");
-                // The total page count is read from the first item of "data", so a successful
-                // reply with an empty array throws here.
-                pageNum = int.Parse(json.GetValue("data")[0]["total_page"].ToString());
+                // The total page count is read from the first item of "data"; a successful reply
+                // with an empty array leaves it at 0.
+                if (jsonData != null && jsonData.Count > 0) pageNum = int.Parse(jsonData[0]["total_page"].ToString());
                 if (jsonData != null)
                 {
                     foreach (JObject info in jsonData)

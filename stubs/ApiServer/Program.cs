@@ -29,7 +29,7 @@ object Item(Res r, int pages) => new { manual_id = r.id, manual_name = r.name, m
 object Page(List<Res> list, int page, int per)
 {
     int pages = (int)Math.Ceiling(list.Count / (double)per);
-    return page > pages ? Fail("没有找到资源") : new { status = 1, info = "ok", data = list.Skip((page - 1) * per).Take(per).Select(r => Item(r, pages)) };
+    return page > Math.Max(pages, 1) ? Fail("没有找到资源") : new { status = 1, info = "ok", data = list.Skip((page - 1) * per).Take(per).Select(r => Item(r, pages)) };
 }
 
 // Each API call: form fields (or query) in, JSON or plain text out, one call at a time.
