@@ -52,12 +52,22 @@ namespace SyviTro.Tests
                 FieldInfo image = typeof(FileTemplate).GetField("Pic_Image", BindingFlags.NonPublic | BindingFlags.Instance);
                 MethodInfo download = typeof(FileTemplate).GetMethod("DownloadFile", BindingFlags.NonPublic | BindingFlags.Instance);
                 FileTemplate[] sofas = tiles.Items.Cast<FileTemplate>().Where(t => t.Data.XYID == 1101 || t.Data.XYID == 1102).ToArray();
+                // 下载进度与完成都在界面线程上改动数据（卡片、下载列表）
+                int ui = Thread.CurrentThread.ManagedThreadId;
+                bool offUi = false;
+                // 下载地址出错：不崩溃，临时文件关闭，卡片可以重新下载
+                sofas[0].DownLoadMaxFile("http://api.modelhub.example/files/zip/9.zip", Path.Combine(AppConfig.TempDir, "9.zip"));
+                Wait(() => !sofas[0].Data.IsDownloading);
+                File.Delete(Path.Combine(AppConfig.TempDir, "9.zip"));
+                Assert.False(sofas[0].Data.DownloadState.FileStream.CanWrite);
                 foreach (FileTemplate tile in sofas)
                 {
+                    tile.Data.PropertyChanged += (s, e) => offUi |= Thread.CurrentThread.ManagedThreadId != ui;
                     Wait(() => ((DuiPictureBox)image.GetValue(tile)).Image != null);
                     download.Invoke(tile, null);
                     Wait(() => ResDownloadStates.ModDowned.Contains(tile.Data));
                 }
+                Assert.False(offUi);
                 user.QuitLogin();
 
                 EcoClassNode furniture = ResTypeBLL.GetGroup(ResStatus.Local, ResClass.Model).Single(n => n.GroupName == "家具");
@@ -74,6 +84,29 @@ namespace SyviTro.Tests
                     Assert.True(File.Exists(ResPathHelper.ConvertToAbsolutePath(f.Thumb, Path.Combine(AppConfig.ResourcePath, "Thumbnail"))));
                 });
                 Assert.Equal(new[] { "单人沙发1号", "单人沙发2号" }, local.Select(f => f.Name));
+            }
+        }
+
+        [Fact]
+        public void Search_ListsTheSitesMatches_ThenAStateSwitchEndsTheSearch()
+        {
+            using (new TempLibrary())
+            using (EcoListBoxControl list = new EcoListBoxControl())
+            using (Form form = new Form())
+            {
+                form.Controls.Add(list);
+                form.Show();
+                DSkinListBox tiles = (DSkinListBox)list.Controls.Find("ecoListBox1", true).Single();
+                list.SearchDisplay("实木");
+                Wait(() => tiles.Items.Count == 2);
+                Assert.Equal(new[] { 1002, 1005 }, tiles.Items.Cast<FileTemplate>().Select(t => t.Data.XYID).OrderBy(i => i));
+
+                // 切换状态后点“普通”：显示该类资源（未选分类：无），不是再搜一次旧关键字
+                object searched = tiles.DataSource;
+                list.Reset();
+                typeof(EcoListBoxControl).GetMethod("ModStateBar_FreeBtnClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { null, EventArgs.Empty });
+                Wait(() => tiles.DataSource != searched);
+                Assert.Empty(tiles.Items);
             }
         }
 

@@ -94,6 +94,7 @@ namespace SyviTro.EcoControlEX
             EcoLoginForm ecoLoginForm = new EcoLoginForm();
             // ShowDialog blocks until the login form closes, with the top-level form as owner.
             ecoLoginForm.ShowDialog(base.TopLevelControl);
+            ecoLoginForm.Dispose();
         }
         private void Lab_Register_Click(object sender, EventArgs e)
         {

@@ -204,15 +204,16 @@ namespace SyviTro.EcoControlEX
         {
             DSkin.Controls.DSkinTreeViewNode dSkinTreeViewNode1 = new DSkin.Controls.DSkinTreeViewNode();
             DSkin.Controls.DSkinTreeViewNode dSkinTreeViewNode2 = new DSkin.Controls.DSkinTreeViewNode();
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EcoClassControl));
-            this.Meu_SubSubNode = new DSkin.Controls.DSkinContextMenuStrip();
+            this.Meu_SubSubNode = new DSkin.Controls.DSkinContextMenuStrip(this.components);
             this.SSNode_DeleteItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SSNode_RenameItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.Meu_SubNode = new DSkin.Controls.DSkinContextMenuStrip();
+            this.Meu_SubNode = new DSkin.Controls.DSkinContextMenuStrip(this.components);
             this.SubNode_AddItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SubNode_DeleteItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SubNode_RenameItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.Meu_Node = new DSkin.Controls.DSkinContextMenuStrip();
+            this.Meu_Node = new DSkin.Controls.DSkinContextMenuStrip(this.components);
             this.Node_AddItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ecoTreeViewControl1 = new SyviTro.EcoControlEX.EcoTreeViewControl();
             this.ecoStateControl1 = new SyviTro.EcoControlEX.EcoStateControl();

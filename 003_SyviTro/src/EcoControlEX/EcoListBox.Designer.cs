@@ -92,7 +92,9 @@ namespace SyviTro.EcoControlEX
         protected override void OnQueryContinueDrag(System.Windows.Forms.QueryContinueDragEventArgs qcdevent)
         {
             base.OnQueryContinueDrag(qcdevent);
-            this.OnMouseUp(new DSkin.DirectUI.DuiMouseEventArgs(System.Windows.Forms.Control.MouseButtons, 0, System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y, 0, true, base.SelectedItem));
+            // Only once the drag ends (dropped or cancelled), not on each query while it goes on.
+            if (qcdevent.Action != System.Windows.Forms.DragAction.Continue)
+                this.OnMouseUp(new DSkin.DirectUI.DuiMouseEventArgs(System.Windows.Forms.Control.MouseButtons, 0, System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y, 0, true, base.SelectedItem));
         }
         #endregion
 

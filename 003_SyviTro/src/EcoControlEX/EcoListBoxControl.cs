@@ -63,9 +63,11 @@ namespace SyviTro.EcoControlEX
         /// </summary>
         public void Reset()
         {
-            // Clears the category, the pager and the items. HideToolBar = false sets Visible to
-            // false, which hides the top toolbar.
+            // Clears the category, the pager, the search and the items. HideToolBar = false sets
+            // Visible to false, which hides the top toolbar.
             SelectedClassID = 0;
+            SearchSwitch = false;
+            PageModel = null;
             PageCount = 0;
             // Page numbers start at 1. Reset sets the count to 0, so the pager shows no pages.
             PageNumber = 1;     
@@ -522,9 +524,9 @@ namespace SyviTro.EcoControlEX
                 foreach (string path in result)
                 {
                     string ext = Path.GetExtension(path);
-                    // The comparison is exact and case-sensitive, so only paths ending in
-                    // lowercase ".max" are added. Others are skipped silently.
-                    if (ext == ".max")
+                    // The comparison ignores case, so ".MAX" is added too. Other files are skipped
+                    // silently.
+                    if (ext.Equals(".max", StringComparison.OrdinalIgnoreCase))
                     {
                         BLL.ResFileBLL.AddFile(RClass, path, SelectedClassID);
                     }            
@@ -557,8 +559,8 @@ namespace SyviTro.EcoControlEX
                 foreach (string path in result)
                 {
                     string ext = Path.GetExtension(path);
-                    // Same exact, case-sensitive ".max" filter as for single files.
-                    if (ext == ".max")
+                    // Same ".max" filter, in any case, as for single files.
+                    if (ext.Equals(".max", StringComparison.OrdinalIgnoreCase))
                     {
                         BLL.ResFileBLL.AddFile(RClass, path, SelectedClassID);
                     }
@@ -604,15 +606,15 @@ namespace SyviTro.EcoControlEX
             this.Pal_ToolBar = new DSkin.Controls.DSkinPanel();
             this.ModStateBar = new EcoModStateBar();
             this.ToolsBar = new EcoToolsBar();
-            this.Meu_LocalNode = new DSkin.Controls.DSkinContextMenuStrip();
+            this.Meu_LocalNode = new DSkin.Controls.DSkinContextMenuStrip(this.components);
             this.Lnode_SendItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LNode_DeleteItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LNode_RenameItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LNode_OpenDir = new System.Windows.Forms.ToolStripMenuItem();
-            this.Meu_OlineNode = new DSkin.Controls.DSkinContextMenuStrip();
+            this.Meu_OlineNode = new DSkin.Controls.DSkinContextMenuStrip(this.components);
             this.ONode_ThumbItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ONode_PropItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.Meu_AppNode = new DSkin.Controls.DSkinContextMenuStrip();
+            this.Meu_AppNode = new DSkin.Controls.DSkinContextMenuStrip(this.components);
             this.ANode_AppItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ecoListBox1 = new EcoListBox(this.components);
             this.Page = new EcoPageControl();

@@ -49,7 +49,8 @@ namespace SyviTro.EcoControlEX
 			{
 				this._Count = value;
 				this.Lab_PageCount.Text = string.Format("共{0}页", value);
-				this.ResetPageBtn();
+				// The page is clamped again to the new count, which also resets the buttons.
+				this.Number = this._Number;
 			}
 		}
 

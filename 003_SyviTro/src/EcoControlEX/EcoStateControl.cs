@@ -67,6 +67,7 @@ namespace SyviTro.EcoControlEX
             // Modal with the top-level form as owner, so the main window stays blocked until
             // settings close.
             form.ShowDialog(this.TopLevelControl);
+            form.Dispose();
         }
 
         private void Btn_QQ_Click(object sender, EventArgs e)

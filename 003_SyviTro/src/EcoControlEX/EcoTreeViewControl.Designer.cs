@@ -17,18 +17,19 @@ namespace SyviTro.EcoControlEX
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EcoTreeViewControl));
             this.Pal_AddGroup = new DSkin.Controls.DSkinPanel();
             this.Btn_AddGroup = new DSkin.Controls.DSkinButton();
             this.duiPictureBox1 = new DSkin.DirectUI.DuiPictureBox();
             this.Tre_Class = new DSkin.Controls.DSkinTreeView();
-            this.Meu_Node = new DSkin.Controls.DSkinContextMenuStrip();
+            this.Meu_Node = new DSkin.Controls.DSkinContextMenuStrip(this.components);
             this.Node_AddItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.Meu_SubNode = new DSkin.Controls.DSkinContextMenuStrip();
+            this.Meu_SubNode = new DSkin.Controls.DSkinContextMenuStrip(this.components);
             this.SubNode_AddItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SubNode_DeleteItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SubNode_RenameItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.Meu_SubSubNode = new DSkin.Controls.DSkinContextMenuStrip();
+            this.Meu_SubSubNode = new DSkin.Controls.DSkinContextMenuStrip(this.components);
             this.SSNode_DeleteItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SSNode_RenameItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Pal_AddGroup.SuspendLayout();

@@ -15,7 +15,7 @@ namespace SyviTro.EcoForm
     {
         /// <summary>
         /// Static, so it outlives this form and is seen by every later instance. It is set only on
-        /// the QQ path and read in Load and FormClosed.
+        /// the QQ path and read in Load.
         /// </summary>
         private static bool _Logined;
         private DSkinPanel dSkinPanel1;
@@ -58,9 +58,9 @@ namespace SyviTro.EcoForm
         private Bitmap ShadowImage(int shadowWidth, Color shadowColor, Color backColor)
         {
             Bitmap bitmapImage = null;
-            // Image size for the nine-grid shadow. For shadowWidth 5: 5*2+15 = 25 px square, with
-            // the 16 px rectangle at 5..21, leaving a 4 px edge on the right and bottom.
-            int width = shadowWidth * 2 + 15;               //生成图片的宽度、高度
+            // Image size for the nine-grid shadow. For shadowWidth 5: 5*2+16 = 26 px square, with
+            // the 16 px rectangle at 5..21, leaving a 5 px edge on every side.
+            int width = shadowWidth * 2 + 16;               //生成图片的宽度、高度
             int rectWidth = 16;                             //阴影矩形宽度、高度
             using (Bitmap sourceImage = new Bitmap(width, width))
             {
@@ -100,7 +100,7 @@ namespace SyviTro.EcoForm
             //阴影
             dSkinPanel1.BackgroundImage = ShadowImage(5, Color.FromArgb(100, 31, 34, 45), Color.Transparent);
             dSkinPanel1.SudokuDrawBackImage = true;
-            // The 10 px nine-grid border keeps the blurred corners from stretching when the 25 px
+            // The 10 px nine-grid border keeps the blurred corners from stretching when the 26 px
             // image is scaled to the panel.
             dSkinPanel1.SudokuPartitionWidth = new Padding(10);
 
@@ -154,6 +154,8 @@ namespace SyviTro.EcoForm
             if (e.Url.ToString() == "https://graph.qq.com/oauth2.0/authorize")
             {
                 _Logined = true;
+                // Attached once, however often the authorize page is reached.
+                this.webQQLodin.DocumentCompleted -= webQQLodin_DocumentCompleted;
                 this.webQQLodin.DocumentCompleted += webQQLodin_DocumentCompleted;
                 this.webQQLodin.Hide();
             }
@@ -180,15 +182,22 @@ namespace SyviTro.EcoForm
                 // Read the HTML before disposing the host, because the browser is a child of it
                 // and is disposed with it.
                 string _HtmlStr = this.webQQLodin.DocumentText;
-                this.Host_QQLogin.Dispose();
                 BLL.UserBLL userBLL = new BLL.UserBLL();
                 if (userBLL.UserLogin(_HtmlStr))
                 {
+                    this.Host_QQLogin.Dispose();
                     // User info and points are refreshed only after a successful login, before the
                     // form closes.
                     userBLL.RefreshUserInfo();
                     userBLL.RefreshUserPoint();
                     this.Close();
+                }
+                else
+                {
+                    // A failed sign-in keeps the QQ panel, so the user can try again: the browser
+                    // shows again, and its pages are parsed once it reaches the authorize page anew.
+                    this.webQQLodin.DocumentCompleted -= webQQLodin_DocumentCompleted;
+                    this.webQQLodin.Show();
                 }
             }
         }
@@ -219,9 +228,9 @@ namespace SyviTro.EcoForm
                 this.Host_QQLogin.Dispose();
             }
 
-            // The caller reads this result after ShowDialog. Yes when signed in (by e-mail) or when
-            // the static flag is set.
-            if (_Logined || Model.UserModel.IsLogin)
+            // The caller reads this result after ShowDialog. Yes only when signed in (by e-mail or
+            // QQ); reaching QQ's authorize page alone is no sign-in.
+            if (Model.UserModel.IsLogin)
             {
                 this.DialogResult = DialogResult.Yes;
             }

@@ -187,6 +187,7 @@ namespace SyviTro.EcoForm
         {
             EcoSettingsForm fm = new EcoSettingsForm();
             fm.ShowDialog(this);
+            fm.Dispose();
         }
         #endregion
 
@@ -224,7 +225,7 @@ namespace SyviTro.EcoForm
             this.ecoListBoxControl1 = new SyviTro.EcoControlEX.EcoListBoxControl();
             this.ecoClassControl1 = new SyviTro.EcoControlEX.EcoClassControl();
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
-            this.Ntf_Menu = new DSkin.Controls.DSkinContextMenuStrip();
+            this.Ntf_Menu = new DSkin.Controls.DSkinContextMenuStrip(this.components);
             this.Meu_Show = new System.Windows.Forms.ToolStripMenuItem();
             this.Meu_Config = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();

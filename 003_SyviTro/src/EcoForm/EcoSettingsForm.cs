@@ -123,15 +123,18 @@ namespace SyviTro.EcoForm
             if (!EcoTemplate.CheckStates.CheckLogin(true)) return;
 
             BLL.AppConfigBLL appconfigBLL = new BLL.AppConfigBLL();
+            // The category and text are read here, on the UI thread that owns their controls.
+            string title = this.cobTitle.SelectedDuiControl.Text, content = this.txtFeedBackContent.Text;
 
             // The request runs on a pool thread so the window stays responsive. The form closes
             // only when FeedBack returns true; otherwise it stays open with the text intact.
             ThreadPool.QueueUserWorkItem(delegate(object t)
             {
-                if (appconfigBLL.FeedBack(this.cobTitle.SelectedDuiControl.Text, this.txtFeedBackContent.Text))
+                if (appconfigBLL.FeedBack(title, content))
                 {
-                    // Close must run on the UI thread, so it is marshalled through Invoke.
-                    this.Invoke(new MethodInvoker(delegate()
+                    // Close must run on the UI thread, so it is marshalled through Invoke; a window
+                    // the user has closed meanwhile has no handle left to marshal to.
+                    if (this.IsHandleCreated) this.Invoke(new MethodInvoker(delegate()
                     {
                         this.Close();
                     }));

@@ -87,7 +87,11 @@ namespace SyviTro.EcoForm
             // Marked signed out before the modal login dialog blocks here.
             UserModel.IsLogin = false;
             EcoLoginForm lgf = new EcoLoginForm();
-            lgf.ShowDialog(this.TopLevelControl);
+            // The popup closes first: owned by it, the dialog would go with it when the popup
+            // closes itself on losing the focus to the dialog. The main window then owns it.
+            this.Close();
+            lgf.ShowDialog();
+            lgf.Dispose();
         }
 
         /// <summary>

@@ -38,8 +38,10 @@ namespace SyviTro.EcoTemplate
                 // Requests the 300x300 frame of the icon, or the closest size it holds; the Zoom
                 // box scales it down to fit 85x90.
                 System.Drawing.Size size = new System.Drawing.Size(300, 300);
-                System.Drawing.Icon picIcon = new System.Drawing.Icon(Data.Thumb, size);
-                Pic_MaxIco.Image = picIcon.ToBitmap();
+                using (System.Drawing.Icon picIcon = new System.Drawing.Icon(Data.Thumb, size))
+                {
+                    Pic_MaxIco.Image = picIcon.ToBitmap();
+                }
             }
         }
 

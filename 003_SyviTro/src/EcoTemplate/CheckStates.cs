@@ -29,6 +29,7 @@ namespace SyviTro.EcoTemplate
             }
             Form lgForm = new EcoLoginForm();
             var res = lgForm.ShowDialog();
+            lgForm.Dispose();
             // The login form must close with DialogResult.Yes to count as a success; OK or Cancel
             // both fail.
             if (res != DialogResult.Yes)
@@ -80,6 +81,7 @@ namespace SyviTro.EcoTemplate
                 // returned whatever is chosen there.
                 EcoSettingsForm form = new EcoSettingsForm();
                 form.ShowDialog();
+                form.Dispose();
                 return false;
             }
             return true;

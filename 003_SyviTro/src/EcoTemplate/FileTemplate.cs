@@ -144,6 +144,9 @@ namespace SyviTro.EcoTemplate
                 // DoDragDrop blocks until the drop ends. The checks below then run with the target
                 // window found afterwards.
                 _Parent.DoDragDrop(data, DragDropEffects.Copy);
+                // The box is cleared once the drag ends, whatever follows, so further moves do not
+                // start another drag before the next press. Mouse up also clears it.
+                _dragOriginBox = Rectangle.Empty;
 
                 maxHwnd = MaxForm.GetMaxHwnd();
                 if (maxHwnd == IntPtr.Zero)
@@ -168,9 +171,6 @@ namespace SyviTro.EcoTemplate
                     }
                     if (!CheckStates.ResPathExists(true)) return;
                     Open(maxHwnd);
-                    // The box is cleared after opening so further moves do not repeat the drop.
-                    // Mouse up also clears it.
-                    _dragOriginBox = Rectangle.Empty;
                 }
             }
         }
@@ -272,7 +272,7 @@ namespace SyviTro.EcoTemplate
 
             // The thumbnail is read on the UI thread, then loaded off it. An empty thumb falls
             // back to the preview stored in the model file.
-            string thumb = this.Eval("Thumb").ToString();
+            string thumb = Convert.ToString(this.Eval("Thumb"));
             // A thread of its own: under Mono a web request waits on pool threads, so a page of
             // tiles each holding one while it waits would starve the pool for half a minute.
             new Thread(() =>
@@ -280,7 +280,7 @@ namespace SyviTro.EcoTemplate
                 Image img = null;
                 if (string.IsNullOrWhiteSpace(thumb))
                 {
-                    img = MaxFileHelper.getMaxPreview(ResPathHelper.ConvertToAbsolutePath(this.Eval("Path").ToString(), Path.Combine(AppConfig.ResourcePath, "Models")));
+                    img = MaxFileHelper.getMaxPreview(ResPathHelper.ConvertToAbsolutePath(Convert.ToString(this.Eval("Path")), Path.Combine(AppConfig.ResourcePath, "Models")));
                 }
                 else
                 {
@@ -294,7 +294,8 @@ namespace SyviTro.EcoTemplate
             }) { IsBackground = true }.Start();
 
             // The handler is attached after the initial display, so only later changes update the
-            // card.
+            // card; once only, should the card load again.
+            Data.PropertyChanged -= Data_PropertyChanged;
             Data.PropertyChanged += Data_PropertyChanged;
 
         }
@@ -540,9 +541,9 @@ namespace SyviTro.EcoTemplate
 
             if (!Directory.Exists(AppConfig.TempDir)) Directory.CreateDirectory(AppConfig.TempDir);
             Data.DownloadState.SavePath = savePath;
-            // OpenOrCreate keeps any existing bytes, so a shorter new file would leave older bytes
-            // after its end.
-            Data.DownloadState.FileStream = new FileStream(Data.DownloadState.SavePath, FileMode.OpenOrCreate);
+            // Create empties a file left under the same name, so no older bytes stay after the new
+            // file's end.
+            Data.DownloadState.FileStream = new FileStream(Data.DownloadState.SavePath, FileMode.Create);
             request.BeginGetResponse(ResponseCallback, Data.DownloadState);
         }
         private void ResponseCallback(IAsyncResult asyncResult)
@@ -550,38 +551,75 @@ namespace SyviTro.EcoTemplate
             DownloadModel state = (DownloadModel)asyncResult.AsyncState;
             // This runs on a thread-pool thread, not the UI thread. The state object passed to
             // BeginGetResponse carries the request, buffer and file stream between callbacks.
-            state.Response = (HttpWebResponse)state.Request.EndGetResponse(asyncResult);
-            Stream responseStream = state.Response.GetResponseStream();
-            state.ResponseStream = responseStream;
-            state.FileSize = state.Response.ContentLength;
-            responseStream.BeginRead(state.BufferRead, 0, state.BufferRead.Length, ReadCallback, state);
+            try
+            {
+                state.Response = (HttpWebResponse)state.Request.EndGetResponse(asyncResult);
+                Stream responseStream = state.Response.GetResponseStream();
+                state.ResponseStream = responseStream;
+                state.FileSize = state.Response.ContentLength;
+                responseStream.BeginRead(state.BufferRead, 0, state.BufferRead.Length, ReadCallback, state);
+            }
+            catch (Exception ex) when (ex is WebException || ex is IOException)
+            {
+                DownloadFailed(state);
+            }
         }
 
         private void ReadCallback(IAsyncResult asyncResult)
         {
             DownloadModel state = asyncResult.AsyncState as DownloadModel;
-            int bytesRead = state.ResponseStream.EndRead(asyncResult);
-            state.DownloadSize += bytesRead;
-            // The 1f factor makes the division floating point, so it does not truncate to 0 before
-            // the end. For example, 512000 of 1024000 bytes gives 50.
-            Data.Progress = (int)((1f * state.DownloadSize / state.FileSize) * 100);
-            // A read of zero bytes marks the end of the response stream. Any positive count is
-            // written to disk and starts the next read on the same state.
-            if (bytesRead > 0)
+            try
             {
-                state.FileStream.Write(state.BufferRead, 0, bytesRead);
-                state.ResponseStream.BeginRead(state.BufferRead, 0, state.BufferRead.Length, ReadCallback, state);
-            }
-            else // download success
-            {
+                int bytesRead = state.ResponseStream.EndRead(asyncResult);
+                state.DownloadSize += bytesRead;
+                // The 1f factor makes the division floating point, so it does not truncate to 0 before
+                // the end. For example, 512000 of 1024000 bytes gives 50. Data's changes redraw the
+                // card and move it between the shared download lists, so they are made on the UI thread.
+                this.Invoke(new MethodInvoker(() => Data.Progress = (int)((1f * state.DownloadSize / state.FileSize) * 100)));
+                // A read of zero bytes marks the end of the response stream. Any positive count is
+                // written to disk and starts the next read on the same state.
+                if (bytesRead > 0)
+                {
+                    state.FileStream.Write(state.BufferRead, 0, bytesRead);
+                    state.ResponseStream.BeginRead(state.BufferRead, 0, state.BufferRead.Length, ReadCallback, state);
+                }
+                else // download success
+                {
 
-                state.Response.Close();
-                state.FileStream.Close();
-                // Progress is set back to 0 before IsDownloaded is raised, so the bar is empty
-                // when the unpack step in Data_PropertyChanged runs.
-                Data.Progress = 0;
-                Data.IsDownloaded = true;
+                    state.Response.Close();
+                    state.FileStream.Close();
+                    // Progress is set back to 0 before IsDownloaded is raised, so the bar is empty
+                    // when the unpack step in Data_PropertyChanged runs.
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        Data.Progress = 0;
+                        Data.IsDownloaded = true;
+                    }));
+                }
             }
+            catch (Exception ex) when (ex is WebException || ex is IOException)
+            {
+                DownloadFailed(state);
+            }
+        }
+
+        /// <summary>
+        /// A network or file error ends the download: what it opened is closed, and the card is
+        /// left as before it, so it can be downloaded again.
+        /// </summary>
+        private void DownloadFailed(DownloadModel state)
+        {
+            if (state.Response != null) state.Response.Close();
+            state.FileStream.Close();
+            state.DownloadSize = 0;
+            this.Invoke(new MethodInvoker(() =>
+            {
+                ResDownloadStates.ModDowning.Remove(Data);
+                ResDownloadStates.MatDowning.Remove(Data);
+                Data.Progress = 0;
+                Data.IsDownloading = false;
+                Downloaded = false;
+            }));
         }
 
         #region 组件设计器生成的代码

@@ -149,6 +149,16 @@ namespace DSkin.Controls
 
     public class DSkinContextMenuStrip : ContextMenuStrip
     {
+        public DSkinContextMenuStrip()
+        {
+        }
+
+        // As the designer writes it: the menu joins the container, so it is disposed with its owner.
+        public DSkinContextMenuStrip(System.ComponentModel.IContainer container)
+        {
+            container.Add(this);
+        }
+
         public Color Arrow { get; set; }
         public Color Back { get; set; }
         public int BackRadius { get; set; }
