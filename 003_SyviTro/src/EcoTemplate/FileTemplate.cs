@@ -574,8 +574,10 @@ namespace SyviTro.EcoTemplate
                 state.DownloadSize += bytesRead;
                 // The 1f factor makes the division floating point, so it does not truncate to 0 before
                 // the end. For example, 512000 of 1024000 bytes gives 50. Data's changes redraw the
-                // card and move it between the shared download lists, so they are made on the UI thread.
-                this.Invoke(new MethodInvoker(() => Data.Progress = (int)((1f * state.DownloadSize / state.FileSize) * 100)));
+                // card and move it between the shared download lists, so they are made on the UI
+                // thread, and only when the percentage moves, not once for every 2 KB read.
+                int progress = (int)((1f * state.DownloadSize / state.FileSize) * 100);
+                if (progress != Data.Progress) this.Invoke(new MethodInvoker(() => Data.Progress = progress));
                 // A read of zero bytes marks the end of the response stream. Any positive count is
                 // written to disk and starts the next read on the same state.
                 if (bytesRead > 0)
