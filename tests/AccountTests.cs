@@ -46,12 +46,12 @@ namespace SyviTro.Tests
         {
             UserBLL user = new UserBLL();
             Assert.True(user.UserLogin("vip@modelhub.example", "vip123"));
-            UserModel.DownlodaNumber = UserModel.DownlodaCount = -1;
+            UserModel.DownloadNumber = UserModel.DownloadCount = -1;
             EcoUserInfoForm popup = new EcoUserInfoForm();
             popup.Show();
             Assert.Equal(47, popup.Limit);
             Assert.Equal(50, popup.Count);
-            UserModel.DownlodaCount = 4;
+            UserModel.DownloadCount = 4;
             Assert.Equal(4, popup.Count);
 
             Control menu = popup.Controls.Find("dSkinBaseControl2", true).Single();

@@ -35,8 +35,8 @@ namespace SyviTro.Tests
             UserModel.Point = 0;
             Assert.True(user.RefreshUserPoint());
             Assert.Equal(200, UserModel.Point);
-            Assert.Equal(47, UserModel.DownlodaNumber);
-            Assert.Equal(50, UserModel.DownlodaCount);
+            Assert.Equal(47, UserModel.DownloadNumber);
+            Assert.Equal(50, UserModel.DownloadCount);
             user.QuitLogin();
         }
 

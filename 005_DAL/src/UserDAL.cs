@@ -129,8 +129,8 @@ namespace DAL
                 {
                     UserModel.Point = data.Value<int>("point");
                 }
-                UserModel.DownlodaCount = data.Value<int>("true_num");
-                UserModel.DownlodaNumber = data.Value<int>("ok_download_num");
+                UserModel.DownloadCount = data.Value<int>("true_num");
+                UserModel.DownloadNumber = data.Value<int>("ok_download_num");
             }
             return new EcoMessage { status = jobject.Value<int>("status"), info = jobject.Value<string>("info") };
         }

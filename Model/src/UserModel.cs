@@ -160,40 +160,39 @@ namespace Model
             set { _Download = value; }
         }
 
-        private static int _DownlodaCount;
+        private static int _DownloadCount;
         /// <summary>
         /// 已经下载资源数量
         /// </summary>
-        public static int DownlodaCount
+        public static int DownloadCount
         {
-            get { return _DownlodaCount; }
+            get { return _DownloadCount; }
             set
             {
-                if (_DownlodaCount != value)
+                if (_DownloadCount != value)
                 {
-                    _DownlodaCount = value;
+                    _DownloadCount = value;
                     if (PropChanged != null)
-                        PropChanged("DownlodaCount");
+                        PropChanged("DownloadCount");
                 }
             }
         }
 
-        private static int _DownlodaNumber;
+        private static int _DownloadNumber;
         /// <summary>
         /// 下载资源次数
         /// </summary>
-        public static int DownlodaNumber
+        public static int DownloadNumber
         {
-            get { return _DownlodaNumber; }
+            get { return _DownloadNumber; }
             set
             {
-                if(_DownlodaNumber != value)
+                if(_DownloadNumber != value)
                 {
-                    _DownlodaNumber = value;
+                    _DownloadNumber = value;
                     if (PropChanged != null)
                     {
-                        // This one raises the property's own spelling, "DownlodaNumber".
-                        PropChanged("DownlodaNumber");
+                        PropChanged("DownloadNumber");
                     }
                 }
             }

@@ -21,8 +21,8 @@ namespace SyviTro.EcoForm
             UserModel.PropChanged += UserModel_PropChanged;
             // Points are refreshed before the model is read, so the labels show current values.
             Object.RefreshUserPoint();
-            Limit = UserModel.DownlodaNumber;
-            Count = UserModel.DownlodaCount;
+            Limit = UserModel.DownloadNumber;
+            Count = UserModel.DownloadCount;
         }
 
         /// <summary>
@@ -35,11 +35,11 @@ namespace SyviTro.EcoForm
             {
                 // Case strings must match the names exactly as UserModel reports them; other names
                 // are ignored.
-                case "DownlodaNumber":
-                    Limit = UserModel.DownlodaNumber;
+                case "DownloadNumber":
+                    Limit = UserModel.DownloadNumber;
                     break;
-                case "DownlodaCount":
-                    Count = UserModel.DownlodaCount;
+                case "DownloadCount":
+                    Count = UserModel.DownloadCount;
                     break;
             }
         }
