@@ -17,8 +17,6 @@ namespace Tool
         {
             List<T> list = new List<T>();
 
-            Type t = typeof(T);
-
             string columnName = string.Empty;
 
             foreach (DataRow dr in dt.Rows)
