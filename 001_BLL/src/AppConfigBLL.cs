@@ -139,7 +139,7 @@ namespace BLL
         public void SetResourcePath(string resPath)
         {
             AppConfigDAL acd = new AppConfigDAL();
-            acd.SetRegValud("resourcePath", resPath);
+            acd.SetRegValue("resourcePath", resPath);
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace BLL
             List<EcoClassNode> ecnLs = GetGroup(ResStatus.Oline, ResClass.Model);
             if (ecnLs.Count != ecnOs.Count)
             {
-                rd.CretaeOlNode(ResClass.Model, ecnOs);
+                rd.CreateOlNode(ResClass.Model, ecnOs);
             }
 
             //材质文件
@@ -77,7 +77,7 @@ namespace BLL
             List<EcoClassNode> ecmLs = GetGroup(ResStatus.Oline, ResClass.Material);
             if (ecmLs.Count != ecmOs.Count)
             {
-                rd.CretaeOlNode(ResClass.Material, ecmOs);
+                rd.CreateOlNode(ResClass.Material, ecmOs);
             }
         }
 
@@ -89,7 +89,7 @@ namespace BLL
         public static bool CreateGroup(ResClass rClass, List<EcoClassNode> nodeList)
         {
             ResTypeDAL rd = new ResTypeDAL();
-            return rd.CretaeOlNode(rClass, nodeList);
+            return rd.CreateOlNode(rClass, nodeList);
         }
 
         /// <summary>

@@ -251,7 +251,7 @@ namespace DAL
         /// <summary>
         /// 设置注册表键值
         /// </summary>
-        public void SetRegValud(string keyName,string value)
+        public void SetRegValue(string keyName,string value)
         {
             RegistryHelper.CreateRegistryKey(WRegisterRootKeyType.HKEY_CURRENT_USER, "SOFTWARE\\SyviTro", keyName, value);
         }

@@ -123,7 +123,7 @@ namespace DAL
             string sql = string.Format("DELETE FROM {0} WHERE ID = @ID", tableName);
             SQLiteHelper helper = new SQLiteHelper();
             helper.strConn = string.Format("Data Source={0}", DBPath);
-            return int.Parse(helper.ExecuteNonQuery(sql, new SQLiteParameter[] { new SQLiteParameter("@ID", ID) }).ToString());
+            return helper.ExecuteNonQuery(sql, new SQLiteParameter[] { new SQLiteParameter("@ID", ID) });
         }
         /// <summary>
         /// 模型名称重命名接口
@@ -142,7 +142,7 @@ namespace DAL
                 new SQLiteParameter("@name", newName ?? string.Empty),
                 new SQLiteParameter("@ID", modelID)
             };
-            return int.Parse(helper.ExecuteNonQuery(sql, paras).ToString());
+            return helper.ExecuteNonQuery(sql, paras);
         }
         /// <summary>
         /// 模型库内修改数据内容（主要用于下载本地模型时要修改模型库里类型数据）
@@ -163,7 +163,7 @@ namespace DAL
                 new SQLiteParameter("@path", mf.Path ?? string.Empty),
                 new SQLiteParameter("@hash", mf.Hash ?? string.Empty)
             };
-            return int.Parse(helper.ExecuteNonQuery(sql, paras).ToString());
+            return helper.ExecuteNonQuery(sql, paras);
         }
 
         /// <summary>

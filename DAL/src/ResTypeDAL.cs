@@ -154,7 +154,7 @@ namespace DAL
             }
             // The column names above must match EcoClassNode's properties for the conversion to
             // fill them.
-            return (List<EcoClassNode>)ConvertHelper.convertToList<EcoClassNode>(dt);
+            return ConvertHelper.convertToList<EcoClassNode>(dt);
         }
         #endregion
 
@@ -254,7 +254,7 @@ namespace DAL
         /// GroupID are inserted unquoted, so an empty GroupID (a parent row) must still form valid
         /// SQL when the list reaches this point.
         /// </summary>
-        public bool CretaeOlNode(ResClass rc, List<EcoClassNode> nodeList)
+        public bool CreateOlNode(ResClass rc, List<EcoClassNode> nodeList)
         {
             List<SqlObject> listSql = new List<SqlObject>();
             foreach (var item in nodeList)
@@ -265,8 +265,7 @@ namespace DAL
             }
             SQLiteHelper sqlUse = new SQLiteHelper();
             sqlUse.strConn = string.Format("Data Source={0}", DBPath);
-            bool flag = sqlUse.ExecTransaction(listSql);
-            return flag;
+            return sqlUse.ExecTransaction(listSql);
         }
 
 
@@ -441,7 +440,7 @@ namespace DAL
         /// For models, SubNode renames the top-level GroupName and SubSubNode renames a child's
         /// ClassName. Materials always rename GroupName. Other combinations give an empty prefix.
         /// </summary>
-        private string GetReanme(NodeType ntype, ResClass rc)
+        private string GetRename(NodeType ntype, ResClass rc)
         {
             string sql = string.Empty;
             switch (rc)
@@ -480,7 +479,7 @@ namespace DAL
 
         public void Rename(NodeType nt, ResClass rc, int ID, string name)
         {
-            string sql = this.GetReanme(nt,rc);
+            string sql = this.GetRename(nt,rc);
             sql += string.Format("@name WHERE ID = {0}", ID);
             SQLiteHelper sqliteCS = new SQLiteHelper();
             sqliteCS.strConn = string.Format("Data Source={0}", DBPath);

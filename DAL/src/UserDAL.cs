@@ -61,11 +61,11 @@ namespace DAL
             return message;
         }
 
-        public EcoMessage UserLogin(string emali, string password)
+        public EcoMessage UserLogin(string email, string password)
         {
             EcoMessage message = new EcoMessage();
             NameValueCollection values = new NameValueCollection();
-            values.Add("email", emali);
+            values.Add("email", email);
             values.Add("password", password);
             JObject jobject = JsonHelper.DoesPost(PostType.GetLogin, values);
             message.status = jobject.Value<int>("status");
