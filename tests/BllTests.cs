@@ -132,13 +132,13 @@ namespace SyviTro.Tests
                 user.SetAutoLogin(true);
                 Assert.NotEqual("designer@example.com", new UserDAL().GetConfig("UserName").Rows[0]["Value"]);
                 Assert.Equal("designer@example.com", user.GetUserName());
-                Assert.Equal("密码 p@ss", user.GetUserPWrod());
+                Assert.Equal("密码 p@ss", user.GetUserPWord());
                 Assert.True(user.GetAutoLogin());
 
                 user.SetAutoLogin(false);
                 Assert.False(user.GetAutoLogin());
                 Assert.Equal(string.Empty, user.GetUserName());
-                Assert.Equal(string.Empty, user.GetUserPWrod());
+                Assert.Equal(string.Empty, user.GetUserPWord());
             }
         }
 

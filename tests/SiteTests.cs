@@ -46,7 +46,7 @@ namespace SyviTro.Tests
             using (TempLibrary lib = new TempLibrary(false))
             {
                 string app = Path.Combine(lib.Dir, "App");
-                new AppConfigBLL().StarupSetting(app);
+                new AppConfigBLL().StartupSetting(app);
                 Assert.Equal(Path.Combine(app, "Data", "data.db"), AppConfig.DataPath);
                 Assert.True(new AppConfigDAL().DoesTableExist(AppConfig.DataPath, "Models"));
                 ResTypeDAL types = new ResTypeDAL();
@@ -56,7 +56,7 @@ namespace SyviTro.Tests
                 Assert.Equal(4, types.GetDataCount("OLMatGroup"));
                 Assert.Equal(new System.Collections.Generic.KeyValuePair<string, string>("灯具", "吊灯"), types.GetOlModTypePath("102001"));
 
-                new AppConfigBLL().StarupSetting(app);
+                new AppConfigBLL().StartupSetting(app);
                 Assert.Equal(seeded, types.GetDataCount("ModelGroup"));
                 Assert.Equal(3 + 7, types.GetDataCount("OLModGroup"));
             }

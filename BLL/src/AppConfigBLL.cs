@@ -18,7 +18,7 @@ namespace BLL
         /// 程序启动项配置
         /// </summary>
         /// <param name="AppPath">程序启动目录</param>
-        public void StarupSetting(string AppPath)
+        public void StartupSetting(string AppPath)
         {
             // The MAC address doubles as the client token sent to the server by StartEco; it is
             // read before any storage is set up.
@@ -212,7 +212,7 @@ namespace BLL
             {
                 // The updater must sit beside the executable; if missing, the user is sent to the
                 // download page instead.
-                string upFile = Path.Combine(Application.StartupPath.ToString(), "SyviTroUpdate.exe");
+                string upFile = Path.Combine(Application.StartupPath, "SyviTroUpdate.exe");
                 if (!File.Exists(upFile))
                 {
                     System.Windows.Forms.MessageBox.Show("更新程序丢失，请到官网下载最新版本！");

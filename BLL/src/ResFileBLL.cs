@@ -42,8 +42,7 @@ namespace BLL
             folder.Description = "请选择文件夹，程序会搜索文件夹下所有的“.max”文件并添加到当前分类。";
             if (folder.ShowDialog() == DialogResult.OK)
             {
-                string[] files = GetMaxFiles(folder.SelectedPath).ToArray();
-                return files;
+                return GetMaxFiles(folder.SelectedPath).ToArray();
             }
             return new string[0];
         }
@@ -257,8 +256,7 @@ namespace BLL
             //如果有权限问题
             if (em.status == 3)
             {
-                MessageBoxButtons yesOrno = MessageBoxButtons.YesNo;
-                DialogResult dr = System.Windows.Forms.MessageBox.Show(em.info, "云E库提示", yesOrno);
+                DialogResult dr = System.Windows.Forms.MessageBox.Show(em.info, "云E库提示", MessageBoxButtons.YesNo);
                 if (dr == DialogResult.Yes)
                 {
                     em = rd.GetDownloadUrl(rClass, modID, 1, UserModel.UserCode);

@@ -48,7 +48,7 @@ namespace BLL
                 case ResStatus.AppLib:
                     break;
             }
-            return (List<EcoClassNode>)ConvertHelper.convertToList<EcoClassNode>(list);
+            return ConvertHelper.convertToList<EcoClassNode>(list);
         }
 
         /// <summary>

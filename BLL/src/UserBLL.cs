@@ -21,7 +21,7 @@ namespace BLL
         {
             UserDAL ud = new UserDAL();
             // Name and password are stored AES-encrypted with the same key and IV that GetUserName
-            // and GetUserPWrod decrypt with.
+            // and GetUserPWord decrypt with.
             ud.SetConfig("UserName", PassWordHelper.AesStr(uName, "AES_KEY_PLACEHOLDER", "AES_IV_PLACEHOLDER"));
             ud.SetConfig("UserWord", PassWordHelper.AesStr(pWord, "AES_KEY_PLACEHOLDER", "AES_IV_PLACEHOLDER"));
         }
@@ -46,7 +46,7 @@ namespace BLL
         /// 获取用户密码
         /// </summary>
         /// <returns>密码</returns>
-        public string GetUserPWrod()
+        public string GetUserPWord()
         {
             UserDAL ud = new UserDAL();
             System.Data.DataTable dt = ud.GetConfig("UserWord");

@@ -113,7 +113,7 @@ namespace SyviTro.EcoForm
 
             BLL.UserBLL userBll = new BLL.UserBLL();
             this.Txt_Email.Text = userBll.GetUserName();
-            this.Txt_Password.Text = userBll.GetUserPWrod();
+            this.Txt_Password.Text = userBll.GetUserPWord();
             bool autoLogin = userBll.GetAutoLogin();
             // Assign only on change. Setting Checked fires CheckedChanged, which writes the value
             // straight back through SetAutoLogin.

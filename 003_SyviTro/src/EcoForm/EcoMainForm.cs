@@ -43,7 +43,7 @@ namespace SyviTro.EcoForm
                 List<EcoClassNode> ModList = ResTypeBLL.GetOlGroup(ResClass.Model);
                 List<EcoClassNode> MatList = ResTypeBLL.GetOlGroup(ResClass.Material);
                 // 预处理配置文件和相关缓存
-                acb.StarupSetting(Application.StartupPath);
+                acb.StartupSetting(Application.StartupPath);
                 // 重设已下载缓存
                 ResetDownloadedData();
                 // 绑定
