@@ -3,7 +3,7 @@
 # (as root), starts the web API stand-in, puts the browser stand-in first on PATH, starts Xvfb where
 # there is no display, and runs SyviTro.exe under Mono; when it exits, stops what it started.
 cd "$(dirname "$0")" || exit 2
-exe=003_SyviTro/bin/Debug/net48/SyviTro.exe
+exe=SyviTro/bin/Debug/net48/SyviTro.exe
 [ -f "$exe" ] || dotnet build SyviTro.slnx || exit 1
 [ "$(id -u)" != 0 ] || mono stubs/3dsMax/bin/Debug/net48/3dsmax.exe --install >/dev/null
 . stubs/ApiServer/start.sh
