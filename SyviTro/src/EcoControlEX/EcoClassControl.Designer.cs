@@ -49,7 +49,7 @@ namespace SyviTro.EcoControlEX
             }
         }
 
-        private void ecoToolsControl1_StatusChanged(object sender, System.EventArgs e)
+        private void ecoStateControl1_StatusChanged(object sender, System.EventArgs e)
         {
             OnStatusChanged(EventArgs.Empty);
             ecoTreeViewControl1.AddDefaultNode(this.ResStatu);
@@ -404,7 +404,7 @@ namespace SyviTro.EcoControlEX
             this.ecoStateControl1.ResStatu = Model.EcoEnum.ResStatus.Oline;
             this.ecoStateControl1.RightBottom = ((System.Drawing.Image)(resources.GetObject("ecoStateControl1.RightBottom")));
             this.ecoStateControl1.Size = new System.Drawing.Size(60, 480);
-            this.ecoStateControl1.StatusChanged += new System.EventHandler(this.ecoToolsControl1_StatusChanged);
+            this.ecoStateControl1.StatusChanged += new System.EventHandler(this.ecoStateControl1_StatusChanged);
             this.ecoStateControl1.TabIndex = 1;
             // 
             // ecoUserControl1

@@ -9,8 +9,8 @@ namespace SyviTro.EcoControlEX
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private static System.Windows.Forms.Cursor _drageCopy = new System.Windows.Forms.Cursor(new System.IO.MemoryStream(global::SyviTro.Properties.Resources.drag_copy));
-        private static System.Windows.Forms.Cursor _drageNone = new System.Windows.Forms.Cursor(new System.IO.MemoryStream(global::SyviTro.Properties.Resources.drag_none));
+        private static System.Windows.Forms.Cursor _dragCopy = new System.Windows.Forms.Cursor(new System.IO.MemoryStream(global::SyviTro.Properties.Resources.drag_copy));
+        private static System.Windows.Forms.Cursor _dragNone = new System.Windows.Forms.Cursor(new System.IO.MemoryStream(global::SyviTro.Properties.Resources.drag_none));
  
         public EcoListBox()
         {
@@ -77,11 +77,11 @@ namespace SyviTro.EcoControlEX
             gfbevent.UseDefaultCursors = false;
             if (Tool.MaxForm.IsMaxWindow())
             {
-                System.Windows.Forms.Cursor.Current = EcoListBox._drageCopy;
+                System.Windows.Forms.Cursor.Current = EcoListBox._dragCopy;
             }
             else
             {
-                System.Windows.Forms.Cursor.Current = EcoListBox._drageNone;
+                System.Windows.Forms.Cursor.Current = EcoListBox._dragNone;
             }
         }
 

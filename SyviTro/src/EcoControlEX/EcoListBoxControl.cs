@@ -63,8 +63,7 @@ namespace SyviTro.EcoControlEX
         /// </summary>
         public void Reset()
         {
-            // Clears the category, the pager, the search and the items. HideToolBar = false sets
-            // Visible to false, which hides the top toolbar.
+            // Clears the category, the pager, the search and the items, and hides the top toolbar.
             SelectedClassID = 0;
             SearchSwitch = false;
             PageModel = null;
@@ -72,8 +71,8 @@ namespace SyviTro.EcoControlEX
             // Page numbers start at 1. Reset sets the count to 0, so the pager shows no pages.
             PageNumber = 1;     
             this.ecoListBox1.Items.Clear();
-            this.SelectedItemMeg = "";
-            this.HideToolBar = false;       
+            this.SelectedItemMsg = "";
+            this.ShowToolBar = false;       
 
         }
 
@@ -116,9 +115,9 @@ namespace SyviTro.EcoControlEX
         /// <param name="data"></param>
         public void DataBinding(object data)
         {
-            // The setter assigns Visible directly, so true shows Pal_ToolBar. It stays shown for
-            // max and the model_free/model_paid values; mat and app switch it off below.
-            this.HideToolBar = true;
+            // Pal_ToolBar stays shown for max and the model_free/model_paid values; mat and app
+            // switch it off below.
+            this.ShowToolBar = true;
             //绑定数据             
             switch (RClass)
             {              
@@ -127,11 +126,11 @@ namespace SyviTro.EcoControlEX
                     this.ecoListBox1.Template = typeof(FileTemplate);                                                          
                     break;
                 case ResClass.Material:
-                    this.HideToolBar = false;                    
+                    this.ShowToolBar = false;                    
                     this.ecoListBox1.Template = typeof(MatTemplate);                                          
                     break;
                 case ResClass.App:
-                    this.HideToolBar = false;
+                    this.ShowToolBar = false;
                     this.ecoListBox1.Template = typeof(AppTemplate);                    
                     break;
             }
@@ -139,7 +138,7 @@ namespace SyviTro.EcoControlEX
             // item templates that may read it.
             FileTemplate.RClass = RClass;   
             this.ecoListBox1.DataSource = data;
-            this.SelectedItemMeg = "";         
+            this.SelectedItemMsg = "";         
             // ResetSize and LayoutContent run after DataSource so the layout is measured against
             // the new items.
             this.ecoListBox1.ResetSize();
@@ -150,7 +149,7 @@ namespace SyviTro.EcoControlEX
         /// <summary>
         /// 工具栏显示与隐藏设置
         /// </summary>
-        public bool HideToolBar
+        public bool ShowToolBar
         {
             set { this.Pal_ToolBar.Visible = value ; }
         }
@@ -171,7 +170,7 @@ namespace SyviTro.EcoControlEX
         /// <summary>
         /// 更新页面底部信息栏
         /// </summary>
-        private string SelectedItemMeg
+        private string SelectedItemMsg
         {
             // Writes straight into the pager's bottom text. An empty string clears it.
             set { this.Page.SelectedItem = value; }       
@@ -217,7 +216,7 @@ namespace SyviTro.EcoControlEX
             // Assumes every list item is a DSkinListItemTemplate. The item's Name is shown in the
             // bottom bar.
             DSkinListItemTemplate template = (DSkinListItemTemplate)e.Control;
-            this.SelectedItemMeg = template.Name;        
+            this.SelectedItemMsg = template.Name;        
         }
 
         /// <summary>
@@ -307,7 +306,7 @@ namespace SyviTro.EcoControlEX
         /// </summary>
         private void LNode_OpenDir_Click(object sender, EventArgs e)
         {
-            (ecoListBox1.SelectedItem as INodeOpen).DisPlayDir();
+            (ecoListBox1.SelectedItem as INodeOpen).DisplayDir();
         }
 
         //发送
@@ -355,7 +354,7 @@ namespace SyviTro.EcoControlEX
             {    
                 //获取窗体名称
                 StringBuilder winname = new StringBuilder(512);
-                int length = MaxForm.GetWindowText(ptr,winname,winname.Capacity);
+                MaxForm.GetWindowText(ptr,winname,winname.Capacity);
                 //创建子菜单的项目                 
                 ToolStripMenuItem subitem = new ToolStripMenuItem();
                 subitem.Text = winname.ToString();

@@ -52,7 +52,7 @@ namespace SyviTro.EcoControlEX
             this.Pal_AddGroup.TabIndex = 0;
             this.Pal_AddGroup.Text = "dSkinPanel1";
             this.Pal_AddGroup.Visible = false;
-            this.Pal_AddGroup.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Tre_Class_MouseDown);
+            this.Pal_AddGroup.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Pal_AddGroup_MouseDown);
             // 
             // Btn_AddGroup
             // 

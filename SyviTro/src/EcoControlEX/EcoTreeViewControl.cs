@@ -170,7 +170,7 @@ namespace SyviTro.EcoControlEX
                 return;
             }
             // The node's current text is handed to Rename as the starting name.
-            string originalname = (string)Tre_Class.SelectedNode.Item.Controls[0].Text;
+            string originalname = Tre_Class.SelectedNode.Item.Controls[0].Text;
             INodeADR item = (INodeADR)Tre_Class.SelectedNode.Item.Controls[0];
             item.Rename(originalname);          
         }
@@ -263,7 +263,7 @@ namespace SyviTro.EcoControlEX
         }
 
         //用于解决树形列表没有被点击到框关丢失的问题
-        private void Tre_Class_MouseDown(object sender, MouseEventArgs e)
+        private void Pal_AddGroup_MouseDown(object sender, MouseEventArgs e)
         {
             // Pulls focus to this control on a click in the panel. The click may not land on a
             // tree node.

@@ -168,7 +168,7 @@ namespace SyviTro.EcoControlEX
             this.Lab_UserName.Name = "Lab_UserName";
             this.Lab_UserName.Size = new System.Drawing.Size(60, 20);
             this.Lab_UserName.Text = "欢迎登陆";
-            this.Lab_UserName.MouseClick += new System.EventHandler<DSkin.DirectUI.DuiMouseEventArgs>(this.duiIcon1_MouseClick);
+            this.Lab_UserName.MouseClick += new System.EventHandler<DSkin.DirectUI.DuiMouseEventArgs>(this.Lab_UserName_MouseClick);
             // 
             // Ico_Arrow
             // 
@@ -181,7 +181,7 @@ namespace SyviTro.EcoControlEX
             this.Ico_Arrow.Location = new System.Drawing.Point(60, 0);
             this.Ico_Arrow.Name = "Ico_Arrow";
             this.Ico_Arrow.Size = new System.Drawing.Size(15, 18);
-            this.Ico_Arrow.MouseClick += new System.EventHandler<DSkin.DirectUI.DuiMouseEventArgs>(this.duiIcon1_MouseClick);
+            this.Ico_Arrow.MouseClick += new System.EventHandler<DSkin.DirectUI.DuiMouseEventArgs>(this.Lab_UserName_MouseClick);
             // 
             // dSkinBaseControl1
             // 

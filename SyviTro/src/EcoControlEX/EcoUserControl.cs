@@ -180,21 +180,21 @@ namespace SyviTro.EcoControlEX
             // The popup is placed 100 pixels left of the cursor, e.g. a click at (500, 40) puts
             // its corner at (400, 40).
             Point point = new Point(Control.MousePosition.X - 100, Control.MousePosition.Y);
-            EcoUserInfoForm ecoUserInfoFormDemo = new EcoUserInfoForm();
-            ecoUserInfoFormDemo.Show();
+            EcoUserInfoForm userInfoForm = new EcoUserInfoForm();
+            userInfoForm.Show();
             // The form may close itself while showing, so its position is set only if it is still
             // alive.
-            if (ecoUserInfoFormDemo.IsDisposed)
+            if (userInfoForm.IsDisposed)
             {
                 return;
             }
-            ecoUserInfoFormDemo.Location = point;
+            userInfoForm.Location = point;
         }
 
         /// <summary>
         /// Both the user name label and the arrow icon share this handler.
         /// </summary>
-        private void duiIcon1_MouseClick(object sender, DuiMouseEventArgs e)
+        private void Lab_UserName_MouseClick(object sender, DuiMouseEventArgs e)
         {
             ShowUserInfo();
         }

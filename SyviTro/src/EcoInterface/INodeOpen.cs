@@ -14,7 +14,7 @@ namespace SyviTro.EcoInterface
         /// <summary>
         /// 显示目录
         /// </summary>
-        void DisPlayDir();
+        void DisplayDir();
         /// <summary>
         /// 打开查看器
         /// </summary>

@@ -111,7 +111,7 @@ namespace SyviTro.EcoTemplate
             return;
         }
 
-        public void DisPlayDir()
+        public void DisplayDir()
         {
             // A missing folder is ignored silently instead of letting the shell raise an error.
             if (System.IO.Directory.Exists(Data.DirPath))

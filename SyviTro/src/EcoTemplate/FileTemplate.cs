@@ -487,7 +487,7 @@ namespace SyviTro.EcoTemplate
         }
         #endregion
 
-        public void DisPlayDir()
+        public void DisplayDir()
         {
             if (CheckFilePath())
             {
