@@ -59,7 +59,6 @@ namespace SyviTro.EcoForm
             // post a category to read.
             this.cobTitle.SelectedIndex = 0;
 
-            BLL.AppConfigBLL appconfigBLL = new BLL.AppConfigBLL();
             // The version, date and path texts set in the designer are always replaced from
             // AppConfig when the form loads.
             this.lab_Version.Text = Tool.AppConfig.Version;
@@ -79,9 +78,9 @@ namespace SyviTro.EcoForm
 
         private void dSkinTextBox1_TextChanged(object sender, EventArgs e)
         {
-            // The 255 matches the box's MaxLength, so the count never goes below zero. For
+            // The box's MaxLength (255) caps the text, so the count never goes below zero. For
             // example, 10 typed characters shows 245.
-            this.lab_Count.Text = "剩余字符：" + (255 - this.txtFeedBackContent.Text.Length);
+            this.lab_Count.Text = "剩余字符：" + (this.txtFeedBackContent.MaxLength - this.txtFeedBackContent.Text.Length);
 
             if (this.txtFeedBackContent.Text.Length == 0)
             {

@@ -17,10 +17,10 @@ namespace SyviTro.EcoForm
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            UserBLL Object = new UserBLL();
+            UserBLL userBll = new UserBLL();
             UserModel.PropChanged += UserModel_PropChanged;
             // Points are refreshed before the model is read, so the labels show current values.
-            Object.RefreshUserPoint();
+            userBll.RefreshUserPoint();
             Limit = UserModel.DownloadNumber;
             Count = UserModel.DownloadCount;
         }
@@ -82,8 +82,8 @@ namespace SyviTro.EcoForm
 
         private void Btn_Switch_MouseClick(object sender, DuiMouseEventArgs e)
         {
-            UserBLL Object = new UserBLL();
-            Object.QuitLogin();
+            UserBLL userBll = new UserBLL();
+            userBll.QuitLogin();
             // Marked signed out before the modal login dialog blocks here.
             UserModel.IsLogin = false;
             EcoLoginForm lgf = new EcoLoginForm();

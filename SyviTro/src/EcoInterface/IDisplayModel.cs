@@ -22,9 +22,9 @@ namespace SyviTro.EcoInterface
         /// <summary>
         /// 根据status显示不同内容
         /// </summary>
-        /// <param name="ts">显示试题状态</param>
+        /// <param name="rStatu">资源状态</param>
         /// <returns></returns>
-        List<BaseFileClass> DisplayModel(ResStatus ts, out int count);
+        List<BaseFileClass> DisplayModel(ResStatus rStatu, out int count);
         /// <summary>
         /// 设置左上角文本
         /// </summary>

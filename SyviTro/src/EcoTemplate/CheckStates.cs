@@ -22,8 +22,7 @@ namespace SyviTro.EcoTemplate
             // Without display the login form opens at once; with it the user first confirms.
             if (display)
             {
-                MessageBoxButtons mb = MessageBoxButtons.YesNo;
-                DialogResult dres = DSkinMessageBox.Show("尚未登陆，是否现在登陆？", "云E库提示", mb);
+                DialogResult dres = DSkinMessageBox.Show("尚未登陆，是否现在登陆？", "云E库提示", MessageBoxButtons.YesNo);
                 if (dres != DialogResult.Yes)
                     return false;
             }

@@ -146,7 +146,7 @@ namespace SyviTro.EcoTemplate
         {
             DSkinMessageBox.Show("无法重命名根节点！");
         }
-        public List<BaseFileClass> DisplayModel(ResStatus tool, out int count)
+        public List<BaseFileClass> DisplayModel(ResStatus rStatu, out int count)
         {
             // A root has no files. It returns null rather than an empty list, so callers must
             // check for null.

@@ -115,20 +115,20 @@ namespace SyviTro.EcoTemplate
             // returns without throwing.
             ResTypeBLL.Delete(this.RClass,this.ID,true);
             base.Node.ParentNode.Nodes.Remove(base.Node);
-            ((DSkinTreeViewNode)(DSkinTreeViewNode)base.Node).Item.Dispose(); //手动释放Item
+            base.Node.Item.Dispose(); //手动释放Item
         }
         /// <summary>
         /// 显示文件模型
         /// </summary>
-        /// <param name="tool">文件模型</param>
+        /// <param name="rStatu">资源状态</param>
         /// <param name="count">提取变量</param>
         /// <returns></returns>
-        public List<BaseFileClass> DisplayModel(ResStatus tool,out int count)
+        public List<BaseFileClass> DisplayModel(ResStatus rStatu,out int count)
         {
             RClass = GetParentClass();
             // The fourth argument is passed as 1 at both levels that list files. Its meaning lies
             // in ResFileBLL.
-            return ResFileBLL.GetData(tool, RClass,out count, 1, this.ID);
+            return ResFileBLL.GetData(rStatu, RClass,out count, 1, this.ID);
         }
         /// <summary>
         /// 获取数据模型

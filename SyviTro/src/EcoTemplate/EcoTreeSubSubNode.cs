@@ -85,7 +85,7 @@ namespace SyviTro.EcoTemplate
             RClass = this.GetParentClass();
             ResTypeBLL.Delete(this.RClass, this.ID, true);
             base.Node.ParentNode.Nodes.Remove(base.Node);
-            ((DSkinTreeViewNode)(DSkinTreeViewNode)base.Node).Item.Dispose(); //手动释放Item
+            base.Node.Item.Dispose(); //手动释放Item
         }
 
         public void Rename(string newName)
@@ -103,13 +103,13 @@ namespace SyviTro.EcoTemplate
         /// <summary>
         /// 显示文件模型
         /// </summary>
-        /// <param name="tool">文件模型</param>
+        /// <param name="rStatu">资源状态</param>
         /// <param name="count">提取变量</param>
         /// <returns></returns>
-        public List<BaseFileClass> DisplayModel(ResStatus tool,out int count)
+        public List<BaseFileClass> DisplayModel(ResStatus rStatu,out int count)
         {
             RClass = this.GetParentClass();
-            return ResFileBLL.GetData(tool, RClass, out count, 1, this.ID);
+            return ResFileBLL.GetData(rStatu, RClass, out count, 1, this.ID);
         }
         /// <summary>
         /// 获取父节点模型类型
@@ -119,7 +119,7 @@ namespace SyviTro.EcoTemplate
         {
             // A node placed straight under the tree control has no template parent to ask, so it
             // is treated as 程序集.
-            if ((object)base.Node.ParentNode == this.HostControl)
+            if (base.Node.ParentNode == this.HostControl)
             {
                 return ResClass.App;
             }

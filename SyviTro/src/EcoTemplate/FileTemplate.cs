@@ -128,8 +128,6 @@ namespace SyviTro.EcoTemplate
         {
             base.OnMouseUp(e);
             _dragOriginBox = Rectangle.Empty;
-            DSkinListBox _Parent = ((DSkinListBox)this.HostControl);
-
         }
         protected override void OnMouseMove(DuiMouseEventArgs e) // 放下文件到MAX
         {
@@ -190,8 +188,7 @@ namespace SyviTro.EcoTemplate
             {
                 if (show)
                 {
-                    MessageBoxButtons btn = MessageBoxButtons.YesNo;
-                    DialogResult dr = DSkinMessageBox.Show("模型文件不存在！是否重新指定模型路径？", "云E库提示", btn);
+                    DialogResult dr = DSkinMessageBox.Show("模型文件不存在！是否重新指定模型路径？", "云E库提示", MessageBoxButtons.YesNo);
                     if (dr == System.Windows.Forms.DialogResult.Yes)
                     {
                         // Only the first chosen file is used. Local fields change only if the
@@ -400,16 +397,16 @@ namespace SyviTro.EcoTemplate
             base.OnIsSelectedChanged(e);
             if (this.IsSelected)
             {
-                this.Borders.AllColor = Color.FromArgb((byte)(0), (byte)(187), (byte)(156));
+                this.Borders.AllColor = Color.FromArgb(0, 187, 156);
             }
             else
             {
-                this.Borders.AllColor = Color.FromArgb((byte)(225), (byte)(231), (byte)(235));
+                this.Borders.AllColor = Color.FromArgb(225, 231, 235);
             }
         }
         #endregion
 
-        #region IADR 成员
+        #region INodeADR 成员
 
         public void Add(string name)
         {
