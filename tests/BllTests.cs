@@ -52,7 +52,7 @@ namespace SyviTro.Tests
                 int chairs = ResTypeBLL.CreateGroup(ResClass.Model, "101005");
                 int root = ResTypeBLL.GetGroup(ResStatus.Local, ResClass.Model).Single(n => n.GroupName == "家具").ID;
                 // 下载的资源：资源目录\Models\<下载目录>\<包目录>\chair.max
-                string package = Path.Combine(ResPathHelper.CreatResDir("Models"), "chair");
+                string package = Path.Combine(ResPathHelper.CreateResDir("Models"), "chair");
                 Directory.CreateDirectory(package);
                 File.WriteAllText(Path.Combine(package, "chair.max"), "max");
                 ResFileBLL.AddFile(ResClass.Model, new OlMaxFile { Name = "椅子", Path = Path.Combine(package, "chair.max"), ClassID = chairs, Type = 2 });

@@ -33,7 +33,7 @@ namespace Tool
         /// <summary>
         /// 在资源目录的name文件夹下新建一个空文件夹（每次下载一个），返回其路径
         /// </summary>
-        public static string CreatResDir(string name)
+        public static string CreateResDir(string name)
         {
             return Directory.CreateDirectory(Path.Combine(AppConfig.ResourcePath, name, Guid.NewGuid().ToString("N"))).FullName;
         }

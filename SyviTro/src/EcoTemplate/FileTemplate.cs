@@ -326,7 +326,7 @@ namespace SyviTro.EcoTemplate
             // property changes only refresh labels.
             if (Data.IsDownloaded && e.PropertyName == "IsDownloaded")
             {
-                string dir = ResPathHelper.CreatResDir("Models");
+                string dir = ResPathHelper.CreateResDir("Models");
                 // With no saved archive, or while the file is still held open, nothing is unpacked
                 // and the record stays unfinished.
                 if (Data.DownloadState.SavePath == null || !File.Exists(Data.DownloadState.SavePath)) return;

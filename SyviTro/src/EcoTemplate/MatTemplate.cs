@@ -31,7 +31,7 @@ namespace SyviTro.EcoTemplate
             // again.
             if (Data.IsDownloaded && e.PropertyName == "IsDownloaded")
             {
-                string afile_path = ResPathHelper.CreatResDir("Materials");
+                string afile_path = ResPathHelper.CreateResDir("Materials");
 
                 if (Data.DownloadState.SavePath == null)
                     return;
